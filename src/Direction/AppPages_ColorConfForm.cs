@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Ixvonix.Core;
 using Ixvonix.Client.PresentationService;
 
 namespace Ixvonix.Client.AppPages.WH.Direction

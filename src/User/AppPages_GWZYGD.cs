@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
-using Ixvonix.IxvonixCore.Ceb2000;
 namespace Ixvonix.Client.AppPages.WH.User
 {
     public partial class AppPages_GWZYGD : Form

@@ -5,11 +5,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1TrueDBGrid;
 using C1.Win.C1Input;
 
 using Ixvonix.Common;
-using Ixvonix.Client.AppControls;
 using Ixvonix.Client.PresentationService;
 
 

@@ -1,0 +1,12 @@
+-- Stand-in for the station database: the tables the managers read and write.
+
+-- posts (roles) of a station: the user pages' roles, the GWZYGD page's posts
+CREATE TABLE xt_gw (PK TEXT PRIMARY KEY, ZMLM TEXT, GWM TEXT);
+
+-- track catalogue (Private.AppPages_PriGDML reads its cells by position)
+CREATE TABLE pg_gdml (PK TEXT PRIMARY KEY, ZMLM TEXT, GDM TEXT, GDMC TEXT, GDJM TEXT, CB TEXT, ZYXBZ TEXT, GDLX TEXT,
+  DXBZ TEXT, JCFX TEXT, GBBZ TEXT, FSBZ TEXT, JLBJ TEXT, ZDXCBZ TEXT, HC TEXT, RCS TEXT, SZ TEXT, BLBZ1 TEXT, BLBZ2 TEXT,
+  BLZD1 TEXT, BLZD2 TEXT, BLZD3 TEXT, ZSDJFX TEXT, BZ TEXT, SXBZ TEXT, GDT TEXT, WDM TEXT, SDM TEXT);
+
+-- which tracks each post works on
+CREATE TABLE xt_gwzygd (PK TEXT PRIMARY KEY, ZMLM TEXT, GWMC TEXT, GDM TEXT, ZYBZ TEXT, CXBZ TEXT);
