@@ -10,3 +10,15 @@ CREATE TABLE pg_gdml (PK TEXT PRIMARY KEY, ZMLM TEXT, GDM TEXT, GDMC TEXT, GDJM 
 
 -- which tracks each post works on
 CREATE TABLE xt_gwzygd (PK TEXT PRIMARY KEY, ZMLM TEXT, GWMC TEXT, GDM TEXT, ZYBZ TEXT, CXBZ TEXT);
+
+-- direction pages
+
+-- user pages
+
+-- yard map
+
+-- yard and track catalogue, engines, messages
+
+-- dictionary page
+
+-- 18-point reports

@@ -9,3 +9,15 @@ INSERT INTO pg_gdml (PK, ZMLM, GDM, GDMC, GDJM, CB, DXBZ, HC, RCS) VALUES ('ZZS.
 INSERT INTO pg_gdml (PK, ZMLM, GDM, GDMC, GDJM, CB, DXBZ, HC, RCS) VALUES ('ZZS.4', 'ZZS', '4G', '4道', '4', '出发场', '1', '55', '45');
 
 INSERT INTO xt_gwzygd VALUES ('ZZS调度员1G', 'ZZS', '调度员', '1G', '1', '1');
+
+-- direction pages
+
+-- user pages
+
+-- yard map
+
+-- yard and track catalogue, engines, messages
+
+-- dictionary page
+
+-- 18-point reports
