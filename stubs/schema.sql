@@ -12,12 +12,17 @@ CREATE TABLE pg_gdml (PK TEXT PRIMARY KEY, ZMLM TEXT, GDM TEXT, GDMC TEXT, GDJM 
 CREATE TABLE xt_gwzygd (PK TEXT PRIMARY KEY, ZMLM TEXT, GWMC TEXT, GDM TEXT, ZYBZ TEXT, CXBZ TEXT);
 
 -- direction pages
+-- station-to-direction rows (also the dictionary page's 站名方向)
+CREATE TABLE dp_zmfx (pk TEXT PRIMARY KEY, bzlm TEXT, dzlm TEXT, fxh TEXT, fxh1 TEXT, xfxh TEXT, fjk TEXT, zm TEXT);
 
 -- user pages
 
 -- yard map
 
 -- yard and track catalogue, engines, messages
+-- yards (Private.AppPages_PriGDML reads its cells by position)
+CREATE TABLE pg_cdml (PK TEXT PRIMARY KEY, ZMLM TEXT, CDM TEXT, CMC TEXT, ZYCBZ TEXT, CLX TEXT, DXBZ TEXT, JCFX TEXT,
+  SFXMS TEXT, WFXMS TEXT, BLBZ1 TEXT, BLBZ2 TEXT, BLZD1 TEXT, BLZD2 TEXT, BLZD3 TEXT);
 
 -- dictionary page
 
