@@ -14,6 +14,12 @@ CREATE TABLE xt_gwzygd (PK TEXT PRIMARY KEY, ZMLM TEXT, GWMC TEXT, GDM TEXT, ZYB
 -- direction pages
 -- station-to-direction rows (also the dictionary page's 站名方向)
 CREATE TABLE dp_zmfx (pk TEXT PRIMARY KEY, bzlm TEXT, dzlm TEXT, fxh TEXT, fxh1 TEXT, xfxh TEXT, fjk TEXT, zm TEXT);
+-- a station's directions (list order = row order)
+CREATE TABLE dp_fx (PK TEXT PRIMARY KEY, ZMLM TEXT, FXH TEXT, FXMC TEXT);
+-- a station's direction regions on the map: colour as text, outline as "x,y:x,y"
+CREATE TABLE dp_fxpz (PK TEXT PRIMARY KEY, ZMLM TEXT, FXH TEXT, COLOR_R TEXT, COLOR_G TEXT, COLOR_B TEXT, ACCO_POLYGON TEXT);
+-- station markers on the direction map (drawn at x*4, y*4-600)
+CREATE TABLE dp_fxzmb (DBM TEXT PRIMARY KEY, ZM TEXT, ACCO_X INTEGER, ACCO_Y INTEGER);
 
 -- user pages
 

@@ -11,6 +11,17 @@ INSERT INTO pg_gdml (PK, ZMLM, GDM, GDMC, GDJM, CB, DXBZ, HC, RCS) VALUES ('ZZS.
 INSERT INTO xt_gwzygd VALUES ('ZZS调度员1G', 'ZZS', '调度员', '1G', '1', '1');
 
 -- direction pages
+INSERT INTO dp_fx VALUES ('ZZS.001', 'ZZS', '001', '重庆');
+INSERT INTO dp_fx VALUES ('ZZS.002', 'ZZS', '002', '成都');
+INSERT INTO dp_fx VALUES ('ZZS.003', 'ZZS', '003', '宜宾');
+INSERT INTO dp_fx VALUES ('ZZS.099', 'ZZS', '099', '不明');
+INSERT INTO dp_fxzmb VALUES ('CXW', '重庆西', 220, 250);
+INSERT INTO dp_fxzmb VALUES ('CBW', '重庆北', 230, 240);
+INSERT INTO dp_fxzmb VALUES ('NJW', '内江', 130, 270);
+INSERT INTO dp_fxzmb VALUES ('CDW', '成都', 40, 200);
+INSERT INTO dp_fxzmb VALUES ('CDD', '成都东', 50, 210);
+INSERT INTO dp_fxzmb VALUES ('YBW', '宜宾', 90, 310);
+INSERT INTO dp_fxpz VALUES ('0.001.ZZS', 'ZZS', '001', '255', '0', '0', '840,320:980,320:980,420:840,420');
 
 -- user pages
 

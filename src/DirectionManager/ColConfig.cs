@@ -90,10 +90,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         private void btn_ok_Click(object sender, EventArgs e)
         {
             //得到方向名称、方向代码、方向颜色的初始值
-            this.code = this.cb_code.SelectedItem.ToString();
-            // SelectedItem is null when nothing is picked, so ToString throws; typed text that
-            // matches no item also leaves it null.
-            this.name = this.cb_name.SelectedItem.ToString();
+            this.code = this.cb_code.Text;
+            this.name = this.cb_name.Text;
             this.col = this.paintTextBox.col;
             this.Close();
         }

@@ -21,8 +21,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
 
         Size scoreSize;
         /// <summary>
-        /// The colour of the latest region is also the colour written to every configuration row on
-        /// save.
+        /// The colour chosen for the latest region.
         /// </summary>
         public Color myCol;//区域颜色
         
@@ -30,7 +29,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         public string diName;
         public string str_acco;
         /// <summary>
-        /// This is the index after which regions count as new and are saved.
+        /// Regions from this index on count as new and are saved.
         /// </summary>
         public int NumPoly; //选中要保存的绘图区域
 
@@ -65,7 +64,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             {
                 float accoX = System.Convert.ToInt32(acco_name[1]);
                 float accoY = System.Convert.ToInt32(acco_name[2]);
-                Bitmap e1 = new Bitmap(@"C:\Documents and Settings\Developer\My Documents\Visual Studio 2005\Projects\IxvonixClient.root\IxvonixClient\AppPages_WH\Resources\station.bmp", true);     //添加图标
+                Bitmap e1 = Properties.Resources.station;     //添加图标
                 // Station map coordinates are scaled by 4 and shifted up 600 pixels, then offset
                 // by the scroll position. For example, a station at (50, 200) is drawn at (200,
                 // 200) when the panel is not scrolled.
@@ -170,22 +169,22 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         /// 判断点是否在线段上方
         /// </summary>
         /// <param name="P"></param>
-        private int JudgePoint(Point P)
+        private int JudgePoint(Point P, List<Point> polygon)
         {
             // Num is reset on every call so counts from earlier stations do not carry over.
             Num = 0;
-            for (int i = 0; i < LinePoint.Count; i++)
+            for (int i = 0; i < polygon.Count; i++)
             {
-                Point pntStart = LinePoint[i];
+                Point pntStart = polygon[i];
                 Point pntEnd;
 
-                if (i < LinePoint.Count - 1 )
+                if (i < polygon.Count - 1 )
                 {
-                    pntEnd = LinePoint[i + 1];
+                    pntEnd = polygon[i + 1];
                 }
                 else
                 {
-                    pntEnd = LinePoint[0];
+                    pntEnd = polygon[0];
                 }
                 
                 //横坐标大于线段某一端点
@@ -238,6 +237,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             scoreSize = new Size(this.AutoScrollPosition);
             Point PtPaint = new Point();
 
+            for (int j = NumPoly; j < PolygonPoint.Count; j++)
             for (int i = 0; i < dtFXZMB.Rows.Count; i++)
             {
                 // This uses the same ×4 and −600 mapping as OnPaint but without the scroll offset,
@@ -247,7 +247,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
 
                 // Ray casting: an odd count of edges crossed above the station means it lies
                 // inside the outline, so only those stations get a direction row.
-                if (JudgePoint(PtPaint) % 2 == 0)
+                if (JudgePoint(PtPaint, PolygonPoint[j]) % 2 == 0)
                 {
                 }
                 else
@@ -266,12 +266,11 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             #endregion
             #region   方向配置表+区域坐标
 
-            // Only regions after index NumPoly are saved. For example, with 5 regions and NumPoly
-            // 2, regions 3 and 4 are written. A NumPoly of 0 or less, or one not below the region
-            // count, saves every region.
+            // Only regions from index NumPoly on are saved. For example, with 5 regions and NumPoly
+            // 2, regions 2, 3 and 4 are written. With NumPoly 0 every region is new and saved.
             if (NumPoly > 0 && NumPoly < PolygonPoint.Count)
             {
-                // When NumPoly is the second-to-last index, only the newest region is written.
+                // When NumPoly is the last index, only the newest region is written.
                 if (NumPoly + 1 == PolygonPoint.Count)
                 {
                     // The last recorded point of the outline is left out. A double-click also
@@ -281,6 +280,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     {
                         contour[i] = PolygonPoint[PolygonPoint.Count - 1][i];
                     }
+                    str_acco = "";
                     for (int i = 0; i < contour.Length; i++)
                     {
                         int x = contour[i].X;
@@ -305,21 +305,22 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     acco["FXH"] = diCode;
                     acco["ZMLM"] = Srv.OnlineUser.StationCode;
                     // The colour is stored as separate R, G and B text values. Alpha is not kept.
-                    acco["COLOR_R"] = myCol.R.ToString();
-                    acco["COLOR_G"] = myCol.G.ToString();
-                    acco["COLOR_B"] = myCol.B.ToString();
+                    acco["COLOR_R"] = polyBrushs[PolygonPoint.Count - 1].Color.R.ToString();
+                    acco["COLOR_G"] = polyBrushs[PolygonPoint.Count - 1].Color.G.ToString();
+                    acco["COLOR_B"] = polyBrushs[PolygonPoint.Count - 1].Color.B.ToString();
                     acco["ACCO_POLYGON"] = str_acco;
                     dtFXPZ.Rows.Add(acco);
                 }
                 else
                 {
-                    for (int j = NumPoly + 1; j < PolygonPoint.Count; j++)
+                    for (int j = NumPoly; j < PolygonPoint.Count; j++)
                     {
                         Point[] contour = new Point[PolygonPoint[j].Count - 1];
                         for (int k = 0; k < (PolygonPoint[j].Count - 1); k++)
                         {
                             contour[k] = PolygonPoint[j][k];
                         }
+                        str_acco = "";
                         for (int i = 0; i < contour.Length; i++)
                         {
                             int x = contour[i].X;
@@ -338,9 +339,9 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                         acco["PK"] = pk + "." + diCode + "." + Srv.OnlineUser.StationCode;
                         acco["FXH"] = diCode;
                         acco["ZMLM"] = Srv.OnlineUser.StationCode;
-                        acco["COLOR_R"] = myCol.R.ToString();
-                        acco["COLOR_G"] = myCol.G.ToString();
-                        acco["COLOR_B"] = myCol.B.ToString();
+                        acco["COLOR_R"] = polyBrushs[j].Color.R.ToString();
+                        acco["COLOR_G"] = polyBrushs[j].Color.G.ToString();
+                        acco["COLOR_B"] = polyBrushs[j].Color.B.ToString();
                         acco["ACCO_POLYGON"] = str_acco;
                         dtFXPZ.Rows.Add(acco);
                     }
@@ -349,13 +350,14 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             else
             {
             
-                for (int j = 0; j < PolygonPoint.Count; j++)
+                for (int j = NumPoly; j < PolygonPoint.Count; j++)
                 {
                     Point[] contour = new Point[PolygonPoint[j].Count - 1];
                     for (int k = 0; k < (PolygonPoint[j].Count - 1); k++)
                     {
                         contour[k] = PolygonPoint[j][k];
                     }
+                    str_acco = "";
                     for (int i = 0; i < contour.Length; i++)
                     {
                         int x = contour[i].X;
@@ -374,9 +376,9 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     acco["PK"] = pk + "." + diCode + "." + Srv.OnlineUser.StationCode;
                     acco["FXH"] = diCode;
                     acco["ZMLM"] = Srv.OnlineUser.StationCode;
-                    acco["COLOR_R"] = myCol.R.ToString();
-                    acco["COLOR_G"] = myCol.G.ToString();
-                    acco["COLOR_B"] = myCol.B.ToString();
+                    acco["COLOR_R"] = polyBrushs[j].Color.R.ToString();
+                    acco["COLOR_G"] = polyBrushs[j].Color.G.ToString();
+                    acco["COLOR_B"] = polyBrushs[j].Color.B.ToString();
                     acco["ACCO_POLYGON"] = str_acco;
                     dtFXPZ.Rows.Add(acco);
                 }

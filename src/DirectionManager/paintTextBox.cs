@@ -48,9 +48,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             ColorDialog cd = new ColorDialog();
             if (cd.ShowDialog() == DialogResult.OK)
             {
-                // The components are written in the order red, blue, green. For example, R=10,
-                // G=20, B=30 gives "10,30,20".
-                this.tb.Text = cd.Color.R.ToString() + "," + cd.Color.B.ToString() + "," + cd.Color.G.ToString();
+                this.tb.Text = cd.Color.R.ToString() + "," + cd.Color.G.ToString() + "," + cd.Color.B.ToString();
                 // Only the field is set, so the text colour is not changed here, unlike through
                 // col.
                 this.tbcol = cd.Color;
