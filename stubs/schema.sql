@@ -18,6 +18,10 @@ CREATE TABLE dp_zmfx (pk TEXT PRIMARY KEY, bzlm TEXT, dzlm TEXT, fxh TEXT, fxh1 
 -- user pages
 
 -- yard map
+-- yard map rows, one a shape (TYPE G track, C switch, K goods position, S/H its vertical/horizontal line,
+-- L/R left/right end, T text), by yard (CDM) and state (a one-track map's track code, else 站调图)
+CREATE TABLE pg_zcxm (PK TEXT PRIMARY KEY, ZMLM TEXT, NAME TEXT, STARTPOINTX INTEGER, STARTPOINTY INTEGER,
+  ENDPOINTX INTEGER, ENDPOINTY INTEGER, TEXT TEXT, TYPE TEXT, CDM TEXT, STATE TEXT);
 
 -- yard and track catalogue, engines, messages
 -- yards (Private.AppPages_PriGDML reads its cells by position)

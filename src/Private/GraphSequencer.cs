@@ -226,6 +226,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
             else
             {
+                gdm = "站调图";
                 reat = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
                      lb.ToString().Trim(), "站调图");
             }

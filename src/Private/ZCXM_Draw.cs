@@ -433,11 +433,9 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     case ZCXM_DrawMode.DC:
                         {
                             int X = 0, Y = 0;
-                            // When the offset inside the cell is under half a cell, the x moves up
-                            // to the next grid line, otherwise it stays on the line below. With
-                            // net_dis 16, x 37 (offset 5) gives 48 and x 42 (offset 10) gives 32.
-                            // This is the reverse of rounding to the nearest line.
-                            if (e.X % net_dis < net_dis / 2)
+                            // Rounds to the nearest grid line as ZCXM_Grid.To_Grid does on release:
+                            // with net_dis 16, x 37 (offset 5) gives 32 and x 42 (offset 10) gives 48.
+                            if (e.X % net_dis >= net_dis / 2)
                             {
                                 X = e.X / net_dis * net_dis + net_dis;
                             }
@@ -445,7 +443,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                             {
                                 X = (e.X / net_dis * net_dis);
                             }
-                            if (e.Y % net_dis < net_dis / 2)
+                            if (e.Y % net_dis >= net_dis / 2)
                             {
                                 Y = e.Y / net_dis * net_dis + net_dis;
 
@@ -460,7 +458,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     case ZCXM_DrawMode.GD:
                         {
                             int X = 0;
-                            if (e.X % net_dis < net_dis / 2)
+                            if (e.X % net_dis >= net_dis / 2)
                             {
                                 X = e.X / net_dis * net_dis + net_dis;
                             }
@@ -475,7 +473,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     case ZCXM_DrawMode.sx:
                         {
                             int Y = 0;
-                            if (e.Y % net_dis < net_dis / 2)
+                            if (e.Y % net_dis >= net_dis / 2)
                             {
                                 Y = e.Y / net_dis * net_dis + net_dis;
                             }
@@ -490,7 +488,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     case ZCXM_DrawMode.hx:
                         {
                             int X = 0;
-                            if (e.X % net_dis < net_dis / 2)
+                            if (e.X % net_dis >= net_dis / 2)
                             {
                                 X = e.X / net_dis * net_dis + net_dis;
                             }
@@ -505,7 +503,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     case ZCXM_DrawMode.CK:
                         {
                             int X = 0, Y = 0;
-                            if (e.X % net_dis < net_dis / 2)
+                            if (e.X % net_dis >= net_dis / 2)
                             {
                                 X = e.X / net_dis * net_dis + net_dis;
                             }
@@ -513,7 +511,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                             {
                                 X = (e.X / net_dis * net_dis);
                             }
-                            if (e.Y % net_dis < net_dis / 2)
+                            if (e.Y % net_dis >= net_dis / 2)
                             {
                                 Y = e.Y / net_dis * net_dis + net_dis;
 
@@ -600,8 +598,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
 
         private void ZCXM_Draw_MouseUp(object sender, MouseEventArgs e)
         {
-            // The end point is snapped again with ZCXM_Grid on release, so the saved shape can
-            // differ from the preview built by the snapping in MouseMove.
+            // The end point is snapped with ZCXM_Grid on release, to the same grid point as the
+            // preview built in MouseMove.
             endPoint = tg.To_Grid(e.Location);
             switch (grahpMode)
             {
@@ -666,6 +664,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         // horizontal line dialogs always open with an empty name.
                         input.textGD = "";
                         input.textCB = "竖线";
+                        endPoint.X = startPoint.X;
                         if (input.ShowDialog() == DialogResult.OK)
                         {
                             contextStr1 = input.textGD;
@@ -681,6 +680,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         input.textGD = contextStr1;
                         input.textGD = "";
                         input.textCB = "横线";
+                        endPoint.Y = startPoint.Y;
                         if (input.ShowDialog() == DialogResult.OK)
                         {
                             contextStr1 = input.textGD;
@@ -921,17 +921,16 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 case ZCXM_DrawMode.CK:
                 case ZCXM_DrawMode.sx:
                 case ZCXM_DrawMode.hx:
+                case ZCXM_DrawMode.Text:
                     {
-                        // Line and marker drawing starts from the grid-snapped press point, and
-                        // later previews and commits use this value.
+                        // Line, marker and text drawing starts from the grid-snapped press point,
+                        // and later previews and commits use this value.
                         startPoint = e.Location;
                         startPoint = tg.To_Grid(startPoint);
                         break;
                     }
                 default:
                     {
-                        // Text mode lands here, so a text label is placed at whatever startPoint
-                        // was set by the last line or marker press.
                         Invalidate();
                         break;
                     }

@@ -41,7 +41,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             ckm = ckmInput;
 
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             // The centre handle is a square of side rec_size * 2 centred on the midpoint, with
@@ -52,7 +52,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
@@ -64,7 +64,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         public override void resetRec()
         {
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = (startPoint.X + endPoint.X)/2 - rec_size > 0 ? (startPoint.X + endPoint.X)/2 - rec_size : 0;
@@ -72,7 +72,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
@@ -124,7 +124,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             ckm = ckmInput;
 
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = (startPoint.X + endPoint.X)/2 - rec_size > 0 ? (startPoint.X + endPoint.X)/2 - rec_size : 0;
@@ -132,7 +132,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
@@ -140,7 +140,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         public override void resetRec()
         {
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = (startPoint.X + endPoint.X)/2 - rec_size > 0 ? (startPoint.X + endPoint.X)/2 - rec_size : 0;
@@ -148,7 +148,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
@@ -201,7 +201,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             ckm = ckmInput;
 
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = (startPoint.X + endPoint.X)/2 - rec_size > 0 ? (startPoint.X + endPoint.X)/2 - rec_size : 0;
@@ -209,7 +209,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
@@ -221,7 +221,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         public override void resetRec()
         {
             var a = startPoint.X - rec_size > 0 ? startPoint.X - rec_size : 0;
-            var b = startPoint.X - rec_size > 0 ? startPoint.Y - rec_size : 0;
+            var b = startPoint.Y - rec_size > 0 ? startPoint.Y - rec_size : 0;
             rLeft = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = (startPoint.X + endPoint.X)/2 - rec_size > 0 ? (startPoint.X + endPoint.X)/2 - rec_size : 0;
@@ -229,7 +229,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             rCenter = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
             a = endPoint.X - rec_size > 0 ? endPoint.X - rec_size : 0;
-            b = endPoint.X - rec_size > 0 ? endPoint.Y - rec_size : 0;
+            b = endPoint.Y - rec_size > 0 ? endPoint.Y - rec_size : 0;
             rRight = new RectangleGraph(a, b, rec_size * 2, rec_size * 2, selected_Color);
 
         }
