@@ -16,6 +16,13 @@ CREATE TABLE xt_gwzygd (PK TEXT PRIMARY KEY, ZMLM TEXT, GWMC TEXT, GDM TEXT, ZYB
 CREATE TABLE dp_zmfx (pk TEXT PRIMARY KEY, bzlm TEXT, dzlm TEXT, fxh TEXT, fxh1 TEXT, xfxh TEXT, fjk TEXT, zm TEXT);
 
 -- user pages
+-- users of a station (their role by name, GWM) and each user's terminal IP range (same PK)
+CREATE TABLE xt_yh (PK TEXT PRIMARY KEY, ZMLM TEXT, DM TEXT, XM TEXT, KL TEXT, KS TEXT, GWM TEXT, ZYCK TEXT);
+CREATE TABLE xt_yhip (PK TEXT PRIMARY KEY, ZMLM TEXT, IPSTART TEXT, IPEND TEXT);
+-- per-role menus (FCD: 'ROOT' top item, a top item's CDID, '*' default entry) and page definitions
+CREATE TABLE xt_gwcdpz (PK TEXT PRIMARY KEY, ZMLM TEXT, GWM TEXT, CDID TEXT, FCD TEXT, CDSX TEXT, ZCDMX TEXT, DYCD TEXT,
+  CDLX TEXT, CSCS TEXT);
+CREATE TABLE xt_cdxdy (CDMC TEXT PRIMARY KEY, HZMC TEXT, DYBM TEXT, DYM TEXT, DYLX TEXT);
 
 -- yard map
 

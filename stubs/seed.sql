@@ -13,6 +13,35 @@ INSERT INTO xt_gwzygd VALUES ('ZZS调度员1G', 'ZZS', '调度员', '1G', '1', '
 -- direction pages
 
 -- user pages
+INSERT INTO xt_yh VALUES ('ZZS.admin', 'ZZS', 'admin', '管理员', '', '甲班', '车站项目组', '车站项目组');
+INSERT INTO xt_yhip VALUES ('ZZS.admin', 'ZZS', '192.168.1.1', '192.168.1.254');
+INSERT INTO xt_yh VALUES ('ZZS.dd01', 'ZZS', 'dd01', '张明', '', '甲班', '调度员', '调度员');
+INSERT INTO xt_yhip VALUES ('ZZS.dd01', 'ZZS', '192.168.1.10', '192.168.1.10');
+INSERT INTO xt_yh VALUES ('ZZS.zb01', 'ZZS', 'zb01', '李强', '', '乙班', '值班员', '值班员');
+INSERT INTO xt_yhip VALUES ('ZZS.zb01', 'ZZS', '192.168.1.20', '192.168.1.29');
+INSERT INTO xt_cdxdy VALUES ('CZZDWH', '字典维护', 'Ixvonix.Client.AppPages.WH', 'Czzdwh', '外部');
+INSERT INTO xt_cdxdy VALUES ('FXYS', '方向颜色配置', 'Ixvonix.Client.AppPages.WH', 'Direction.AppPages_ColorConfForm', '外部');
+INSERT INTO xt_cdxdy VALUES ('FXXS', '方向显示', 'Ixvonix.Client.AppPages.WH', 'DirectionManager.DirectionManager', '外部');
+INSERT INTO xt_cdxdy VALUES ('BBWH', '统计报表维护', 'Ixvonix.Client.AppPages.WH', '_18TJ.TJ_bbwh', '外部');
+INSERT INTO xt_cdxdy VALUES ('YHGL', '用户管理', 'Ixvonix.Client.AppPages.WH', 'User.AppPages_UserConfForm', '外部');
+INSERT INTO xt_cdxdy VALUES ('CDGL', '用户菜单管理', 'Ixvonix.Client.AppPages.WH', 'User.AppPages_MenuConfForm', '外部');
+INSERT INTO xt_cdxdy VALUES ('GWZYGD', '岗位作业股道配置', 'Ixvonix.Client.AppPages.WH', 'User.AppPages_GWZYGD', '外部');
+INSERT INTO xt_cdxdy VALUES ('ZCXM', '站场示意图', 'Ixvonix.Client.AppPages.WH', 'Private.AppPages_PriZCXM', '外部');
+INSERT INTO xt_cdxdy VALUES ('GDML', '股道目录', 'Ixvonix.Client.AppPages.WH', 'Private.AppPages_PriGDML', '外部');
+INSERT INTO xt_cdxdy VALUES ('DJWH', '调机维护', 'Ixvonix.Client.AppPages.WH', 'Private.AppPages_PriDJWH', '外部');
+INSERT INTO xt_cdxdy VALUES ('XXCD', '消息传递配置', 'Ixvonix.Client.AppPages.WH', 'Private.msg_reflect', '外部');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.1', 'ZZS', '车站项目组', '1', 'ROOT', '1', '系统', '', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.11', 'ZZS', '车站项目组', '11', '1', '1', '用户管理', 'YHGL', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.12', 'ZZS', '车站项目组', '12', '1', '2', '用户菜单管理', 'CDGL', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.2', 'ZZS', '车站项目组', '2', 'ROOT', '2', '字典', '', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.21', 'ZZS', '车站项目组', '21', '2', '1', '字典维护', 'CZZDWH', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.车站项目组.0', 'ZZS', '车站项目组', '0', '*', '0', '用户管理', 'YHGL', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.调度员.1', 'ZZS', '调度员', '1', 'ROOT', '1', '方向', '', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.调度员.11', 'ZZS', '调度员', '11', '1', '1', '方向显示', 'FXXS', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.调度员.0', 'ZZS', '调度员', '0', '*', '0', '方向显示', 'FXXS', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.值班员.1', 'ZZS', '值班员', '1', 'ROOT', '1', '站场', '', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.值班员.11', 'ZZS', '值班员', '11', '1', '1', '股道目录', 'GDML', '子菜单', '');
+INSERT INTO xt_gwcdpz VALUES ('ZZS.值班员.12', 'ZZS', '值班员', '12', '1', '2', '站场示意图', 'ZCXM', '子菜单', '');
 
 -- yard map
 

@@ -429,8 +429,9 @@ namespace Ixvonix.Client.AppPages.WH.User
         }
 
         /// <summary>
-        /// The top node allows creating a default entry only while none exists. ROOT rows may gain
-        /// children. Second-level rows may not, which keeps the tree two levels deep.
+        /// The top node has no row, so it offers no delete or modify; it allows creating a default
+        /// entry only while none exists. ROOT rows may gain children. Second-level rows may not,
+        /// which keeps the tree two levels deep.
         /// </summary>
         private void cmsMenu_Opening(object sender, CancelEventArgs e)
         {
@@ -439,8 +440,8 @@ namespace Ixvonix.Client.AppPages.WH.User
                 if (tvMenus.SelectedNode.Text == gwm)
                 {
                     miNewMenu.Enabled = true;
-                    miDeleteMenu.Enabled = true;
-                    miModifyMenu.Enabled = true;
+                    miDeleteMenu.Enabled = false;
+                    miModifyMenu.Enabled = false;
                     if (hasDef)
                     {
                         miMenuDef.Enabled = false;

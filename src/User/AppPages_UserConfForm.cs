@@ -131,6 +131,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             }
             else
             {
+                miNewGroup.Enabled = true;
                 miModifyGroup.Enabled = false;
                 miDeleteGroup.Enabled = false;
             }
@@ -148,6 +149,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             }
             else if (lvGroups.Items.Count > 0)
             {
+                miNewUser.Enabled = true;
                 miModifyUser.Enabled = false;
                 miDeleteUser.Enabled = false;
             }
@@ -317,7 +319,8 @@ namespace Ixvonix.Client.AppPages.WH.User
         private void miNewUser_Click(object sender, EventArgs e)
         {
             // Both rows stay detached until OK, so cancelling adds neither a user nor a terminal
-            // record.
+            // record. A new array, since a list item's Tag may still hold the old one.
+            drr = new DataRow[2];
             drr[0] = dtUsers.NewRow();
             drr[1] = dtUserIP.NewRow();
             User f = new User(this);
