@@ -23,3 +23,33 @@ INSERT INTO pg_cdml (PK, ZMLM, CDM, CMC, ZYCBZ, CLX, DXBZ, SFXMS, WFXMS) VALUES 
 -- dictionary page
 
 -- 18-point reports
+INSERT INTO tj_bbml (XH, TCODE, BBBM, BBJC, TITLE, SBBZ, ROWSNUM, COLUMNSNUM, ZMLM) VALUES (1, 'JCTJ', 'TJ18JC', '现在车', '18点现在车报表', 'B', '2', '3', 'ZZS');
+INSERT INTO tj_bbml (XH, TCODE, BBBM, BBJC, TITLE, SBBZ, ROWSNUM, COLUMNSNUM, ZMLM) VALUES (3, 'ZCTJ', 'TJ18ZC', '装车', '18点装车报表', 'S', '1', '2', 'ZZS');
+INSERT INTO tj_bbml (XH, TCODE, BBBM, BBJC, TITLE, SBBZ, ROWSNUM, COLUMNSNUM, ZMLM) VALUES (2, 'XCTJ', 'TJ18XC', '卸车', '18点卸车报表', 'R', '1', '2', 'ZZS');
+
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('1', 'JCTJ', 1, '重车', 'SUM(ZC)', '合计', 'ZZS.1.1.JCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('2', 'JCTJ', 2, '空车', 'SUM(KC)', '合计', 'ZZS.2.2.JCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('3', 'JCTJ', 3, '合计', '[1]+[2]', '公式', 'ZZS.3.3.JCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('1', 'ZCTJ', 1, '计划', 'SUM(ZCJH)', '合计', 'ZZS.1.4.ZCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('2', 'ZCTJ', 2, '完成', 'SUM(ZCWC)', '合计', 'ZZS.2.5.ZCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('1', 'XCTJ', 1, '计划', 'SUM(XCJH)', '合计', 'ZZS.1.6.XCTJ', 'ZZS');
+INSERT INTO tj_bbzw (ID, TCODE, XH, PROMPT, SOURCE, KIND, PK, ZMLM) VALUES ('2', 'XCTJ', 2, '完成', 'SUM(XCWC)', '合计', 'ZZS.2.7.XCTJ', 'ZZS');
+
+INSERT INTO tj_bngx VALUES ('JCTJ.ZZS.1', 'JCTJ', '[3]=[1]+[2]', '合计不等于重车加空车', 'ZZS');
+INSERT INTO tj_bjgx VALUES ('ZCTJ.XCTJ.ZZS.1', 'ZCTJ', '[2]', '<=', 'XCTJ', '[2]+200', '装车完成多于卸车完成加200', 'ZZS');
+INSERT INTO tj_jzgx VALUES ('JCTJ.ZZS.1', 'JCTJ', '[3]', '>=', '[3]-500', '现在车比昨日少500以上', 'ZZS');
+
+INSERT INTO tj_sbpz VALUES ('0.XXS', 'XXS', 'XXS[MM][DD]', 'D:\18\', '10', '[BBB],[YYYY][MM][DD],XXS,', '.', ',', '18:00-6:00|6:00-18:00', '1');
+INSERT INTO tj_sbpz VALUES ('1.ZZS', 'ZZS', 'GNW[MM][DD]', 'C:\18Files\', '100', '[BBB],[YYYY][MM][DD],GNW,', ',', '*', '17:30-1:00|1:00-7:00|7:00-17:30', '0');
+
+INSERT INTO tj_sbrz VALUES ('ZZS.20240301', 'ZZS', '2024-03-01 18:05:12', 'JCTJ', 'GNW0301', '成功');
+INSERT INTO tj_sbrz VALUES ('ZZS.20240302', 'ZZS', '2024-03-02 18:04:40', 'ZCTJ', 'GNW0302', '成功');
+INSERT INTO tj_sbrz VALUES ('ZZS.20240305', 'ZZS', '2024-03-05 18:10:03', 'XCTJ', 'GNW0305', '失败: 路径不存在');
+INSERT INTO tj_sbrz VALUES ('XXS.20240302', 'XXS', '2024-03-02 18:01:00', 'JCTJ', 'XXS0302', '成功');
+
+INSERT INTO tj_btgs VALUES ('ZZS.JCTJ', 'ZZS', 'JCTJ', 2, 4);
+INSERT INTO tj_btxx VALUES ('ZZS.JCTJ.1', 'ZZS', 'JCTJ', 1, '现在车', '1', '1,2');
+INSERT INTO tj_btxx VALUES ('ZZS.JCTJ.2', 'ZZS', 'JCTJ', 2, '重车', '2', '1');
+INSERT INTO tj_btxx VALUES ('ZZS.JCTJ.3', 'ZZS', 'JCTJ', 3, '空车', '2', '2');
+INSERT INTO tj_btxx VALUES ('ZZS.JCTJ.4', 'ZZS', 'JCTJ', 4, '合计', '1', '3');
+INSERT INTO tj_btxx VALUES ('ZZS.JCTJ.5', 'ZZS', 'JCTJ', 5, '合计', '2', '3');

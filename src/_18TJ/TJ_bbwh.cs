@@ -61,6 +61,13 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             total_bj = dtbjgx.Rows.Count;
             total_bj_single = 0;
 
+            // Mono's DataGridView binds again when its handle is created, dropping the column settings
+            // made here, and cannot bind auto-sized columns while its new-row placeholder is on: the
+            // grids get their handles first, and the four with that placeholder are bound unsized.
+            foreach (DataGridView dgv in new DataGridView[] { dgv_ml, dgv_zw, grid_bn_ml, grid_bn, grid_bj, grid_jz })
+            {
+                IntPtr handle = dgv.Handle;
+            }
             dgv_ml.DataSource = dtml;
             dgv_ml.Columns["XH"].Visible = false;
             dgv_ml.Columns["MXBB"].Visible = false;
@@ -109,6 +116,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             dgv_zw.Columns["PROMPT"].Width = 70;
             dgv_zw.Columns["SOURCE"].Width = 1000;
 
+            grid_bn_ml.AutoSizeColumnsMode = grid_bn.AutoSizeColumnsMode = grid_bj.AutoSizeColumnsMode = grid_jz.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.grid_bn_ml.DataSource = dtml;
 
             grid_bn_ml.Columns["XH"].Visible = false;
@@ -168,6 +176,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             grid_jz.Columns["DISTEXT"].HeaderText = "错误描述";
             grid_jz.Columns["ID"].Visible = false;
             grid_jz.Columns["ZMLM"].Visible = false;
+            grid_bn_ml.AutoSizeColumnsMode = grid_bn.AutoSizeColumnsMode = grid_bj.AutoSizeColumnsMode = grid_jz.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
             #region 上报格式控件初始化
 
@@ -443,7 +452,9 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     Result rs;
                     rs = Srv.bcf.Get("EighteenTJMgr", Srv.OnlineUser.StationCode, "TCODE", StrBN);
                     dtbngx = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[2];
+                    grid_bn.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                     grid_bn.DataSource = dtbngx;
+                    grid_bn.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 }
             }
             catch (Exception ex)
@@ -749,12 +760,12 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             try
             {
                 dic = FGridMgr.FGetTitle(strRptCode);
+                _strRptNm = strRptCode;
                 // "ERROR" means no header layout is stored for this report. The column count is
                 // then derived from this report's rows in dtzw, plus one leading narrow column
                 // (width 20). For example, 8 columns give 9 grid columns.
                 if (dic.ContainsKey("ERROR"))   //没有查到此报表的信息，需要新建，自动计算列数
                 {
-                    _strRptNm = strRptCode;
                     // Quotes are doubled so a code containing ' does not break the Select filter.
                     int intCol= dtzw.Select("TCODE='" + strRptCode.Replace("'", "''") + "'").Length;
                     _Ctrl_NmcC.Value = intCol + 1;
@@ -766,7 +777,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     // Every header row is fixed, so the whole preview is header area.
                     _Ctrl_FGrid.Rows.Fixed = _Ctrl_FGrid.Rows.Count = Convert.ToInt32(dic["RptRow"][0]);
                     _Ctrl_FGrid.Cols.Count = Convert.ToInt32(dic["RptCol"][0]);
-                    _Ctrl_NmcC.Value = _Ctrl_FGrid.Cols.Count + 1;
+                    _Ctrl_NmcC.Value = _Ctrl_FGrid.Cols.Count - 1;
                     _dicInfo.Clear();
                     _Ctrl_lBox.Items.Clear();
                     // The first three dictionary entries are not titles, RptRow and RptCol among
