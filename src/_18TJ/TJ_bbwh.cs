@@ -307,7 +307,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
 
         private void btn_zwdel_Click(object sender, EventArgs e)
         {
-            dgv_zw.Rows.RemoveAt(RowZWID);
+            // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
+            dtzw.DefaultView.Delete(RowZWID);
         }
 
         private void btn_zwadd_Click(object sender, EventArgs e)
@@ -371,7 +372,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
         }
         private void btn_mldel_Click(object sender, EventArgs e)
         {
-            dgv_ml.Rows.RemoveAt(RowMLID);
+            // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
+            dtml.DefaultView.Delete(RowMLID);
         }
 
         private void btn_mladd_Click(object sender, EventArgs e)
@@ -439,7 +441,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
 
         private void btn_bn_del_Click(object sender, EventArgs e)
         {
-            grid_bn.Rows.RemoveAt(RowBNID);
+            // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
+            dtbngx.DefaultView.Delete(RowBNID);
         }
 
         private void grid_bn_ml_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -512,7 +515,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
 
         private void grid_bj_del_Click(object sender, EventArgs e)
         {
-            grid_bj.Rows.RemoveAt(RowBJID);
+            // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
+            dtbjgx.DefaultView.Delete(RowBJID);
         }
 
         private void grid_bj_submit_Click(object sender, EventArgs e)
@@ -556,7 +560,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
 
         private void grid_jz_del_Click(object sender, EventArgs e)
         {
-            grid_jz.Rows.RemoveAt(RowJZID);
+            // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
+            dtjzgx.DefaultView.Delete(RowJZID);
         }
 
         private void grid_jz_submit_Click(object sender, EventArgs e)
