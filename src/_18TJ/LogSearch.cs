@@ -29,6 +29,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             dgv_log.Columns["TCODE"].HeaderText = "报表代码";
             dgv_log.Columns["WJM"].HeaderText = "文件名";
             dgv_log.Columns["JG"].HeaderText = "上报结果";
+            dgv_log.AutoResizeColumns();
         }
 
         #region 窗体设计器生成的代码
