@@ -819,11 +819,11 @@ namespace Ixvonix.Client.AppPages.WH
 		}
 		/// <summary>
 		/// Records the grid's current row height, record-selector width, font size and column
-		/// widths, which zoom uses as its factor-1 baseline. _colWidths is appended to on each
-		/// call, never cleared.
+		/// widths, which zoom uses as its factor-1 baseline.
 		/// </summary>
 		private void dbgrid_init_Load()
 		{
+			this._colWidths.Clear();
 			foreach(C1.Win.C1TrueDBGrid.C1DisplayColumn col in this.DBGrid1.Splits[0].DisplayColumns)
 				this._colWidths.Add((float)col.Width);	
 			
@@ -851,8 +851,8 @@ namespace Ixvonix.Client.AppPages.WH
 		{	
 			this.Text="当前字典维护："+this.品名ToolStripMenuItem.Text;
 			this.dtPm=(DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ZMzdwh",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{"PG_pm","select dm,pm,pym from pg_pm","dm"}).Data;
-			dbgrid_init_Load();
 			DBGrid1.DataSource=dtPm;
+			dbgrid_init_Load();
 			this.DBGrid1.Columns["dm"].Caption="品名代码";
 			this.DBGrid1.Columns["pm"].Caption="品名";
 			this.DBGrid1.Columns["pym"].Caption="拼音码";
@@ -1078,8 +1078,8 @@ namespace Ixvonix.Client.AppPages.WH
 			// The station code is put inside a SQL literal with single quotes doubled, and null is
 			// treated as an empty code.
 			this.dtDp_zmfx =(DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ZMzdwh",Srv.OnlineUser.StationCode,"",new object[]{"dp_zmfx","select pk,bzlm,dzlm,fxh,fxh1,xfxh,fjk ,zm from dp_zmfx where bzlm='"+(Srv.OnlineUser.StationCode ?? "").Replace("'","''")+"'","pk"}).Data;
-			dbgrid_init_Load();
 			this.DBGrid1.DataSource=dtDp_zmfx;
+			dbgrid_init_Load();
 			this.DBGrid1.Columns["pk"].Caption="PK";
 			this.DBGrid1.Columns["bzlm"].Caption="使用站";
 			this.DBGrid1.Columns["dzlm"].Caption="车站码";
@@ -1104,8 +1104,8 @@ namespace Ixvonix.Client.AppPages.WH
 			DBGrid1.Columns[3].ValueItems.MaxComboItems = 18;
 			string[] st={"白","城","成","大","东","赶","怀","金","凯","昆","柳","六","茂","盘","普","清","水","义","玉","匀","重","株","99"};
 			DBGrid1.Columns[3].ValueItems.Validate=true;
-			// Adds 22 values from st, as plain codes with no display mapping.
-			for(int i=1;i<23;i++)
+			// Adds the 23 values of st, as plain codes with no display mapping.
+			for(int i=1;i<24;i++)
 			{
 			
 					DBGrid1.Columns[3].ValueItems.Values.Add(new ValueItem());
@@ -1115,7 +1115,7 @@ namespace Ixvonix.Client.AppPages.WH
 			DBGrid1.Columns[4].ValueItems.Values.Clear();
 			DBGrid1.Columns[4].ValueItems.MaxComboItems = 18;
 			st=new string[]{"白","城","成","大","东","赶","怀","金","凯","昆","柳","六","茂","盘","普","清","水","义","玉","匀","重","株","99"};
-			for(int i=1;i<23;i++)
+			for(int i=1;i<24;i++)
 			{
 					DBGrid1.Columns[4].ValueItems.Values.Add(new ValueItem());
 					DBGrid1.Columns[4].ValueItems.Values[i- 1].Value= st[i- 1];
@@ -1125,7 +1125,7 @@ namespace Ixvonix.Client.AppPages.WH
 			DBGrid1.Columns[5].ValueItems.MaxComboItems = 18;
 			st=new string[]{"白","成","大","东","都","赶","公","谷","海","怀","凯","昆","柳","六","茂","南","内","盘","普","清","重","株","蒿"};
 			DBGrid1.Columns[5].ValueItems.Validate=true;
-			for(int i=1;i<23;i++)
+			for(int i=1;i<24;i++)
 			{
 				DBGrid1.Columns[5].ValueItems.Values.Add(new ValueItem());
 				DBGrid1.Columns[5].ValueItems.Values[i-1].Value= st[i-1];
@@ -1192,8 +1192,8 @@ namespace Ixvonix.Client.AppPages.WH
 		private void dgdfToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{	this.Text="当前字典维护："+this.dgdfToolStripMenuItem.Text;
 			this.nottjzd=(DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ZMzdwh",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{"not_tj_czzd","select * from not_tj_czzd","id"}).Data;
-			dbgrid_init_Load();
 			this.DBGrid1.DataSource=nottjzd;
+			dbgrid_init_Load();
 			this.DBGrid1.Columns["id"].Caption="序号";
 
 			this.DBGrid1.Columns["pm"].Caption="品名";

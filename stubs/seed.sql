@@ -21,5 +21,31 @@ INSERT INTO pg_cdml (PK, ZMLM, CDM, CMC, ZYCBZ, CLX, DXBZ, SFXMS, WFXMS) VALUES 
 INSERT INTO pg_cdml (PK, ZMLM, CDM, CMC, ZYCBZ, CLX, DXBZ, SFXMS, WFXMS) VALUES ('ZZS.2', 'ZZS', 'F', '出发场', '0', '出发', '0', '', '');
 
 -- dictionary page
+INSERT INTO pg_zm VALUES ('ZZS', '株洲北', 'ZZS', 'ZZB', '京广线', '', '09', '0', '0', '株');
+INSERT INTO pg_zm VALUES ('CSQ', '长沙', 'CSQ', 'CS', '京广线', '', '09', '0', '0', '株');
+INSERT INTO pg_zm VALUES ('GIW', '贵阳南', 'GIW', 'GYN', '贵昆线', '', '11', '1', '0', '昆');
+INSERT INTO pg_pm VALUES ('0110', '小麦', 'XM');
+INSERT INTO pg_pm VALUES ('0210', '原煤', 'YM');
+INSERT INTO pg_pm VALUES ('0510', '钢材', 'GC');
+INSERT INTO pg_czzd VALUES ('C64', '敞车', 'CC', 'C', '61', '', '22.5', '1.2', '4900001', '4999999', 'H', 'C', '铁', '', '');
+INSERT INTO pg_czzd VALUES ('P64', '棚车', 'PC', 'P', '58', '', '25.9', '1.5', '3400001', '3499999', 'H', 'P', '铁', '', '');
+INSERT INTO pg_czzd VALUES ('YZ25', '硬座车', 'YZ', 'Y', '0', '', '46', '2.4', '340001', '349999', 'K', 'YZ', '铁', '', '');
+INSERT INTO pg_jsl VALUES ('ZZS01', 'ZZS', '01', '超', 'CX', '1', '超限', 'CX');
+INSERT INTO pg_jsl VALUES ('ZZS02', 'ZZS', '02', '危', 'WX', '2', '危险品', 'WX');
+INSERT INTO pg_clfx VALUES ('CQ', '重庆', 'CSQ', 'CSQ', '1', '1', '', 'ZZS');
+INSERT INTO pg_clfx VALUES ('KM', '昆明', 'GIW', 'GIW', '1', '2', '', 'ZZS');
+INSERT INTO dp_sfhrzd VALUES ('ZZS0001', '0001', '株洲冶炼厂', 'ZZS', 'ZZYLC', '株冶');
+INSERT INTO dp_sfhrzd VALUES ('ZZS0002', '0002', '株洲电力机车厂', 'ZZS', 'ZZDLJCC', '株机');
+INSERT INTO dp_sfhrzd VALUES ('ZZS0003', '0003', '株洲化工厂', 'ZZS', 'ZZHGC', '株化');
+INSERT INTO pg_jm VALUES ('01', 'H', '哈尔滨铁路局', '哈');
+INSERT INTO pg_jm VALUES ('09', 'G', '广州铁路集团', '广');
+INSERT INTO pg_jm VALUES ('11', 'C', '成都铁路局', '成');
+INSERT INTO gnw_qb_fxtj VALUES ('GNW', '20071028', '1', '重庆', '12', '3');
+INSERT INTO gnw_qb_fxtj VALUES ('GNW', '20071028', '2', '昆明', '8', '0');
+INSERT INTO dp_qzxs VALUES ('ZZSCH1', 'ZZS', 'CH', '1', '0', '1', 'C');
+INSERT INTO dp_qzxs VALUES ('ZZSCZC64', 'ZZS', 'CZ', 'C64', '1', '1', '=');
+INSERT INTO dp_qzxs VALUES ('ZZSHC1.5', 'ZZS', 'HC', '1.5', '0', '0', '>');
+INSERT INTO not_tj_czzd VALUES ('1', '空车', 'KC');
+INSERT INTO not_tj_czzd VALUES ('2', '行包', 'XB');
 
 -- 18-point reports
