@@ -36,6 +36,7 @@ namespace C1.Win.C1TrueDBGrid
         private DataTable table;
         private CurrencyManager cm;
         private DataRow current;
+        private int rowHeight;
 
         public C1TrueDBGrid()
         {
@@ -55,7 +56,8 @@ namespace C1.Win.C1TrueDBGrid
             Controls.Add(filterBar);
             Columns = new ColumnList();
             Splits = new List<Split> { new Split(this) };
-            Styles = new Dictionary<string, GridStyle> { { "Normal", new GridStyle(view) } };
+            Styles = new Dictionary<string, GridStyle> { { "Normal", new GridStyle(this) } };
+            rowHeight = view.RowTemplate.Height;
         }
 
         /// <summary>Raised before the current row changes; Value still reads the row being left.</summary>
@@ -87,12 +89,19 @@ namespace C1.Win.C1TrueDBGrid
 
         public int RowHeight
         {
-            get { return view.RowTemplate.Height; }
+            get { return rowHeight; }
             set
             {
-                view.RowTemplate.Height = value;
-                foreach (DataGridViewRow row in view.Rows) row.Height = value;
+                rowHeight = value;
+                FitRows();
             }
+        }
+
+        /// <summary>Rows are never lower than a line of their font: Mono draws no text in a lower cell.</summary>
+        internal void FitRows()
+        {
+            view.RowTemplate.Height = Math.Max(rowHeight, TextRenderer.MeasureText("株", Styles["Normal"].Font).Height + 4);
+            foreach (DataGridViewRow row in view.Rows) row.Height = view.RowTemplate.Height;
         }
 
         public int RecordSelectorWidth
@@ -111,6 +120,7 @@ namespace C1.Win.C1TrueDBGrid
                 {
                     cm.PositionChanged -= OnCurrentChanged;
                     cm.CurrentChanged -= OnCurrentChanged;
+                    ((IBindingList)cm.List).ListChanged -= OnListChanged;
                 }
                 view.DataSource = null;
                 view.Columns.Clear();
@@ -121,9 +131,11 @@ namespace C1.Win.C1TrueDBGrid
                     Columns.list.Add(new C1DataColumn(this, dc.ColumnName));
                 view.DataSource = table;
                 view.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+                foreach (DataGridViewColumn column in view.Columns) column.Width = Math.Max(column.Width, 72);  // room for a caption
                 cm = (CurrencyManager)BindingContext[table];
                 cm.PositionChanged += OnCurrentChanged;
                 cm.CurrentChanged += OnCurrentChanged;
+                ((IBindingList)cm.List).ListChanged += OnListChanged;
                 current = Row(cm);
                 LayoutFilterBar();
             }
@@ -152,6 +164,23 @@ namespace C1.Win.C1TrueDBGrid
             if (view.IsCurrentCellInEditMode) view.EndEdit();
             if (Alive(current) && BeforeRowColChange != null) BeforeRowColChange(this, new CancelEventArgs());
             current = next;
+        }
+
+        /// <summary>
+        /// Mono's DataView reports a new row twice (when added and when its edit ends) and Mono's
+        /// DataGridView shows a row for each: the rows are rebuilt once the change is over, keeping
+        /// the current column.
+        /// </summary>
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded && view.Rows.Count > cm.Count)
+                BeginInvoke((Action)delegate
+                {
+                    if (view.Rows.Count <= cm.Count) return;
+                    int column = view.CurrentCell == null ? -1 : view.CurrentCell.ColumnIndex;
+                    cm.Refresh();
+                    if (column >= 0 && view.CurrentRow != null) view.CurrentCell = view.CurrentRow.Cells[column];
+                });
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -228,13 +257,17 @@ namespace C1.Win.C1TrueDBGrid
 
         public class GridStyle
         {
-            private readonly DataGridView view;
-            internal GridStyle(DataGridView view) { this.view = view; }
+            private readonly C1TrueDBGrid grid;
+            internal GridStyle(C1TrueDBGrid grid) { this.grid = grid; }
 
             public Font Font
             {
-                get { return view.DefaultCellStyle.Font ?? view.Font; }
-                set { view.DefaultCellStyle.Font = value; }
+                get { return grid.view.DefaultCellStyle.Font ?? grid.view.Font; }
+                set
+                {
+                    grid.view.DefaultCellStyle.Font = value;
+                    grid.FitRows();
+                }
             }
         }
 

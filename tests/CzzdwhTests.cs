@@ -247,7 +247,7 @@ namespace WH.Tests
             UI.Fresh();
             using (Form form = UI.Open("Czzdwh"))
             {
-                Menu(form, "站名字典");
+                Menu(form, "收发货人");
                 Button(form, "放大");
                 foreach (string item in new[] { "品名字典", "站名方向", "不统计字典" })
                 {
