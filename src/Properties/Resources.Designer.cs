@@ -74,5 +74,9 @@ namespace Ixvonix.Client.AppPages.WH.Properties {
         internal static System.Drawing.Bitmap station {
             get { return (System.Drawing.Bitmap)ResourceManager.GetObject("station", resourceCulture); }
         }
+
+        internal static System.IO.UnmanagedMemoryStream notify {
+            get { return ResourceManager.GetStream("notify", resourceCulture); }
+        }
     }
 }
