@@ -23,6 +23,12 @@ CREATE TABLE dp_zmfx (pk TEXT PRIMARY KEY, bzlm TEXT, dzlm TEXT, fxh TEXT, fxh1 
 -- yards (Private.AppPages_PriGDML reads its cells by position)
 CREATE TABLE pg_cdml (PK TEXT PRIMARY KEY, ZMLM TEXT, CDM TEXT, CMC TEXT, ZYCBZ TEXT, CLX TEXT, DXBZ TEXT, JCFX TEXT,
   SFXMS TEXT, WFXMS TEXT, BLBZ1 TEXT, BLBZ2 TEXT, BLZD1 TEXT, BLZD2 TEXT, BLZD3 TEXT);
+-- shunting engines (Private.AppPages_PriDJWH)
+CREATE TABLE pg_djml (PK TEXT PRIMARY KEY, ZMLM TEXT, JCHM TEXT);
+-- message types of a post, and the receivers of a post's message type (Private.msg_reflect)
+CREATE TABLE msg_type (PK INTEGER PRIMARY KEY, ZMLM TEXT, GWMC TEXT, MSG TEXT);
+CREATE TABLE msg_reflect (PK INTEGER PRIMARY KEY, ZMLM TEXT, OPR_SEND_ID TEXT, OPR_TYPE TEXT, OPR_RECEIVE_ID TEXT,
+  OPR_RECEIVE_DETAIL TEXT);
 
 -- dictionary page
 

@@ -155,7 +155,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     this.textBox_GDJM.Text = Grid.SelectedCells[0].OwningRow.Cells[4].Value.ToString();
                     this.comboBox_CB.Text = Grid.SelectedCells[0].OwningRow.Cells[5].Value.ToString();
                     this.comboBox_ZYXBZ.Text = Grid.SelectedCells[0].OwningRow.Cells[6].Value.ToString();
-                    this.comboBox_DXBZ.Text = Grid.SelectedCells[0].OwningRow.Cells[8].Value.ToString();
+                    this.comboBox_GDML_DXBZ.Text = Grid.SelectedCells[0].OwningRow.Cells[8].Value.ToString();
                     this.comboBox_JCFX.Text = Grid.SelectedCells[0].OwningRow.Cells[9].Value.ToString();
                     this.comboBox_FSBZ.Text = Grid.SelectedCells[0].OwningRow.Cells[11].Value.ToString();
                     this.comboBox_JLBJ.Text = Grid.SelectedCells[0].OwningRow.Cells[12].Value.ToString();
@@ -256,7 +256,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["GDJM"] = this.textBox_GDJM.Text;
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["CB"] = this.comboBox_CB.Text;
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["ZYXBZ"] = this.comboBox_ZYXBZ.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["DXBZ"] = this.comboBox_DXBZ.Text;
+            Railway.Rows[Grid.SelectedCells[0].RowIndex]["DXBZ"] = this.comboBox_GDML_DXBZ.Text;
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["JCFX"] = this.comboBox_JCFX.Text;
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["FSBZ"] = this.comboBox_FSBZ.Text;
             Railway.Rows[Grid.SelectedCells[0].RowIndex]["JLBJ"] = this.comboBox_JLBJ.Text;
@@ -277,7 +277,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             newRow["GDMC"] = this.textBox_GDMC.Text;
             newRow["GDJM"] = this.textBox_GDJM.Text;
             newRow["ZYXBZ"] = this.comboBox_ZYXBZ.Text;
-            newRow["DXBZ"] = this.comboBox_DXBZ.Text;
+            newRow["DXBZ"] = this.comboBox_GDML_DXBZ.Text;
             newRow["JCFX"] = this.comboBox_JCFX.Text;
             newRow["FSBZ"] = this.comboBox_FSBZ.Text;
             newRow["JLBJ"] = this.comboBox_JLBJ.Text;

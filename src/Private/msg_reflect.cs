@@ -81,6 +81,9 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 DataRow[] rows = this.dtMsg_type.Select("GWMC='" + lvi.Text.Replace("'", "''") + "'","PK");
                 this.lvMsgType.BeginUpdate();
                 this.lvMsgType.Items.Clear();
+                // The gateway name kept in Tag is read by the receiver filter and by the dialogs
+                // opened from this form, so it is set before the first type is selected.
+                this.lvMsgType.Tag = lvi.Text;
 
                 for (int i = 0; i < rows.Length; i++)
                 {
@@ -98,9 +101,6 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     lvMsgType_SelectedIndexChanged(this.lvMsgType.Items[0], new EventArgs());
                 }
                 this.gbMsg.Text = lvi.Text + " - 消息类型";
-                // The gateway name kept in Tag is read by the receiver filter and by the dialogs
-                // opened from this form.
-                this.lvMsgType.Tag = lvi.Text;
                 this.lvMsgType.EndUpdate();
             }
         }

@@ -1,6 +1,7 @@
 // Stand-in for the application server's manager of the yard and track catalogue (Private.AppPages_PriGDML).
 using System.Collections.Generic;
 using System.Data;
+using Ixvonix.Common;
 
 namespace Ixvonix.Server
 {
@@ -20,7 +21,7 @@ namespace Ixvonix.Server
         {
             Db.Apply("pg_cdml", (DataTable)args[0], "PK");
             Db.Apply("pg_gdml", (DataTable)args[1], "PK");
-            return null;
+            return new Result { Status = true, Text = "更新数据成功" };
         }
     }
 }
