@@ -27,7 +27,7 @@ INSERT INTO msg_type VALUES (3, 'ZZS', '值班员', '交班报告');
 INSERT INTO msg_type VALUES (4, 'ZZS', '车站项目组', '系统通知');
 INSERT INTO msg_reflect VALUES (1, 'ZZS', '调度员', '调车计划', '值班员', '');
 INSERT INTO msg_reflect VALUES (2, 'ZZS', '调度员', '调车计划', '车站项目组', '(抄送)');
-INSERT INTO msg_reflect VALUES (3, 'ZZS', '值班员', '交班报告', '调度员', '');
+INSERT INTO msg_reflect VALUES (3, 'ZZS', '值班员', '交班报告', '车站项目组', '');
 INSERT INTO msg_reflect VALUES (4, 'ZZS', '车站项目组', '系统通知', '调度员', '');
 
 -- dictionary page
