@@ -163,7 +163,7 @@ namespace WH.Tests
         public void MessageTypesNewRenameDelete()
         {
             UI.Fresh();
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
             {
                 Assert.Equal(new[] { "新建消息类型: ", "成功: 操作成功!" }, UI.Run(() => UI.Call(page.Form, "tsmiNewMsg_Click", null, EventArgs.Empty), TypeName("调车作业")));
                 Select(page.Types, "股道占用");
@@ -172,7 +172,7 @@ namespace WH.Tests
                 Assert.Equal(new[] { "成功: 删除成功!" }, UI.Run(() => UI.Call(page.Form, "tsmiDelMsg_Click", null, EventArgs.Empty)));
                 Assert.Equal(new[] { "调车作业", "股道状态" }, Texts(page.Types));
             }
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
                 Assert.Equal(new[] { "股道状态", "调车作业" }, Texts(page.Types));
             Assert.Empty(Column("SELECT PK FROM msg_reflect WHERE OPR_TYPE = '调车计划'"));
         }
@@ -181,7 +181,7 @@ namespace WH.Tests
         public void ReceiversNewModifyDelete()
         {
             UI.Fresh();
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
             {
                 Assert.Equal(new[] { "值班员", "车站项目组(抄送)" }, Texts(page.Receivers));
                 UI.Run(() => UI.Call(page.Form, "tsmiNewRec_Click", null, EventArgs.Empty), Receiver("值班员", "(备份)"));
@@ -190,7 +190,7 @@ namespace WH.Tests
                 Select(page.Receivers, "值班员");
                 Assert.Equal(new[] { "成功: 删除成功!" }, UI.Run(() => UI.Call(page.Form, "tsmiDelRec_Click", null, EventArgs.Empty)));
             }
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
                 Assert.Equal(new[] { "车站项目组(主送)", "值班员(备份)" }, Texts(page.Receivers));
         }
 
@@ -198,7 +198,7 @@ namespace WH.Tests
         public void ReceiversFollowThePostAndTypeSelected()
         {
             UI.Fresh();
-            using (msg_reflectForm page = new msg_reflectForm("车站项目组"))
+            using (MsgPage page = new MsgPage("车站项目组"))
             {
                 Assert.Equal(new[] { "调度员" }, Texts(page.Receivers));
                 Select(page.Posts, "值班员");
@@ -215,7 +215,7 @@ namespace WH.Tests
         public void TypeRenameTakesItsReceiversAlongAndFailsWhenTheTypeIsGone()
         {
             UI.Fresh();
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
             {
                 UI.Run(() => UI.Call(page.Form, "tsmiModifyMsg_Click", null, EventArgs.Empty), TypeName("调车作业计划"));
                 Srv.bcf.Db.Execute("DELETE FROM msg_type WHERE MSG = '股道占用'");
@@ -224,7 +224,7 @@ namespace WH.Tests
                     UI.Run(() => UI.Call(page.Form, "tsmiModifyMsg_Click", null, EventArgs.Empty), TypeName("股道状态")));
                 Assert.Equal(new[] { "股道占用", "调车作业计划" }, Texts(page.Types));
             }
-            using (msg_reflectForm page = new msg_reflectForm("调度员"))
+            using (MsgPage page = new MsgPage("调度员"))
             {
                 Assert.Equal(new[] { "调车作业计划" }, Texts(page.Types));
                 Assert.Equal(new[] { "值班员", "车站项目组(抄送)" }, Texts(page.Receivers));
@@ -235,7 +235,7 @@ namespace WH.Tests
         public void NewItemsCarryTheSavedRowSoTheyCanBeChangedAndDeletedAtOnce()
         {
             UI.Fresh();
-            using (msg_reflectForm page = new msg_reflectForm("值班员"))
+            using (MsgPage page = new MsgPage("值班员"))
             {
                 UI.Run(() => UI.Call(page.Form, "tsmiNewRec_Click", null, EventArgs.Empty), Receiver("调度员", ""));
                 DataRow row = (DataRow)page.Receivers.Items[1].Tag;
@@ -253,14 +253,14 @@ namespace WH.Tests
         }
 
         /// <summary>The message passing page opened with one post selected.</summary>
-        private sealed class msg_reflectForm : IDisposable
+        private sealed class MsgPage : IDisposable
         {
             public readonly Form Form = UI.Open("Private.msg_reflect");
             public ListView Posts { get { return UI.Get<ListView>(Form, "lvGW"); } }
             public ListView Types { get { return UI.Get<ListView>(Form, "lvMsgType"); } }
             public ListView Receivers { get { return UI.Get<ListView>(Form, "lvReciever"); } }
 
-            public msg_reflectForm(string post)
+            public MsgPage(string post)
             {
                 Select(Posts, post);
             }
