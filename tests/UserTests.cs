@@ -257,7 +257,7 @@ namespace WH.Tests
             {
                 string[] items = Items(UI.Get<ListView>(form, "lvFunctionPages"));
                 Assert.Equal(11, items.Length);
-                Assert.Equal(new[] { "消息传递配置", "股道目录维护", "测试页" }, items.Skip(8));
+                Assert.Equal(new[] { "股道目录维护", "消息传递配置", "测试页" }, items.Skip(8));
             }
         }
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Mono.Data.Sqlite;
 
 namespace Ixvonix.Server
@@ -64,9 +65,10 @@ namespace Ixvonix.Server
 
         /// <summary>
         /// Applies a client table's changes to a database table by its key column: Unchanged rows
-        /// and a null table are skipped; Deleted and Modified rows are first deleted by the key's
-        /// original value, then Added and Modified rows are inserted or replaced, so the same
-        /// changes sent again give the same result. Columns the database table lacks are left out.
+        /// and a null table are skipped; Deleted rows are deleted by the key's original value first,
+        /// then Modified rows update the row of their original key and Added rows are inserted or
+        /// replaced, so the same changes sent again give the same result (a Modified row whose
+        /// original key is gone is inserted). Columns the database table lacks are left out.
         /// </summary>
         public void Apply(string table, DataTable dt, string key)
         {
@@ -80,16 +82,26 @@ namespace Ixvonix.Server
                     while (rd.Read())
                         if (dt.Columns.Contains(rd.GetString(1))) columns.Add(rd.GetString(1));
                 foreach (DataRow row in dt.Rows)
-                    if (row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Modified)
+                    if (row.RowState == DataRowState.Deleted)
                         using (SqliteCommand cmd = Command(cn, tx, "DELETE FROM " + table + " WHERE " + key + " = ?",
                             new[] { row[key, DataRowVersion.Original] }))
                             cmd.ExecuteNonQuery();
-                string sql = "INSERT OR REPLACE INTO " + table + " (" + string.Join(", ", columns.ToArray()) + ") VALUES ("
+                string insert = "INSERT OR REPLACE INTO " + table + " (" + string.Join(", ", columns.ToArray()) + ") VALUES ("
                     + string.Join(", ", columns.ConvertAll(c => "?").ToArray()) + ")";
+                string update = "UPDATE OR REPLACE " + table + " SET " + string.Join(", ", columns.ConvertAll(c => c + " = ?").ToArray())
+                    + " WHERE " + key + " = ?";
                 foreach (DataRow row in dt.Rows)
-                    if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
-                        using (SqliteCommand cmd = Command(cn, tx, sql, columns.ConvertAll(c => row[c]).ToArray()))
+                {
+                    if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified) continue;
+                    List<object> values = columns.ConvertAll(c => row[c]);
+                    int updated = 0;
+                    if (row.RowState == DataRowState.Modified)
+                        using (SqliteCommand cmd = Command(cn, tx, update, values.Concat(new[] { row[key, DataRowVersion.Original] }).ToArray()))
+                            updated = cmd.ExecuteNonQuery();
+                    if (updated == 0)
+                        using (SqliteCommand cmd = Command(cn, tx, insert, values.ToArray()))
                             cmd.ExecuteNonQuery();
+                }
                 tx.Commit();
             }
         }
