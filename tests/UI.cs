@@ -33,10 +33,12 @@ namespace WH.Tests
             return form;
         }
 
-        /// <summary>A private field of a form (a control or a table).</summary>
+        /// <summary>A private field of a form (a control or a table), also of its base class.</summary>
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) type = type.BaseType;
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>Invokes a private handler as its control would.</summary>
