@@ -200,12 +200,14 @@ namespace WH.Tests
             using (Form page = UI.Open("Private.AppPages_PriZCXM"))
             {
                 DrawMap(page);
+                UI.Get<FileDialog>(page, "saveFileDialog").InitialDirectory = Path.GetDirectoryName(file);
                 UI.Run(() => UI.Call(page, "tsbSave_Click", null, EventArgs.Empty), FileName(file));
             }
             Assert.True(File.Exists(file));
             using (Form page = UI.Open("Private.AppPages_PriZCXM"))
             {
                 Assert.Empty(Shapes(page));
+                UI.Get<FileDialog>(page, "openFileDialog").InitialDirectory = Path.GetDirectoryName(file);
                 UI.Run(() => UI.Call(page, "tsbOpen_Click", null, EventArgs.Empty), FileName(file));
                 List<ZCXM_BaseGraph> s = Shapes(page);
                 Assert.Equal(9, s.Count);
