@@ -127,7 +127,7 @@ namespace WH.Tests
         }
 
         [Fact]
-        public void SaveWritesOnlyTheRegionsDrawnSinceLoadingEachWithItsOwnOutlineAndColour()
+        public void EachRegionDrawnSinceLoadingIsSavedOnceWithItsOwnCodeOutlineAndColour()
         {
             UI.Fresh();
             using (Form form = UI.Open("DirectionManager.DirectionManager"))
@@ -137,11 +137,18 @@ namespace WH.Tests
                 Assert.Single(Rows("SELECT PK FROM dp_fxpz"));
 
                 Draw(panel, "003", Color.FromArgb(0, 160, 0), new Point(300, 600), new Point(400, 600), new Point(400, 700));
-                Draw(panel, "003", Color.FromArgb(0, 0, 160), new Point(500, 450), new Point(600, 450), new Point(600, 550));
+                Draw(panel, "002", Color.FromArgb(0, 0, 160), new Point(500, 450), new Point(600, 450), new Point(500, 550));
+                Save(panel);
+                Save(panel);
+                Draw(panel, "001", Color.FromArgb(160, 0, 0), new Point(130, 170), new Point(250, 170), new Point(130, 290));
                 Save(panel);
             }
-            Assert.Equal(new[] { "0|160|0|300,600:400,600:400,700", "0|0|160|500,450:600,450:600,550" },
-                Rows("SELECT COLOR_R, COLOR_G, COLOR_B, ACCO_POLYGON FROM dp_fxpz WHERE PK <> '0.001.ZZS' ORDER BY PK"));
+            Assert.Equal(new[] { "1.003.ZZS|003|0|160|0|300,600:400,600:400,700", "2.002.ZZS|002|0|0|160|500,450:600,450:500,550",
+                "3.001.ZZS|001|160|0|0|130,170:250,170:130,290" },
+                Rows("SELECT PK, FXH, COLOR_R, COLOR_G, COLOR_B, ACCO_POLYGON FROM dp_fxpz WHERE PK <> '0.001.ZZS' ORDER BY PK"));
+            Assert.Equal(new[] { "YBW.003|003", "NJW.002|002", "CDW.001|001" }, Rows("SELECT pk, fxh FROM dp_zmfx"));
+            using (Form form = UI.Open("DirectionManager.DirectionManager"))
+                Assert.Equal(4, UI.Get<PaintPanel>(form, "paintPanel1").PolygonPoint.Count);
         }
 
         [Fact]

@@ -58,6 +58,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                 // Brushes and point lists are added in step, so index i of each describes the same
                 // polygon.
                 polyBrush.Add(Brush);
+                paintPanel1.polyCodes.Add(dr["FXH"].ToString());
 
             }
             paintPanel1.PolygonPoint = PolygonPts;

@@ -26,6 +26,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         public Color myCol;//区域颜色
         
         public string diCode;
+        public List<string> polyCodes = new List<string>(); //各区域的方向代码
         public string diName;
         public string str_acco;
         /// <summary>
@@ -160,6 +161,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             // polyBrushs grows in step with PolygonPoint, so index j in OnPaint picks the colour
             // chosen for region j.
             polyBrushs.Add(newbrush);
+            polyCodes.Add(diCode);
             
             this.Invalidate();
             LinePoint = new List<Point>();
@@ -255,10 +257,10 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     DataRow acco_total = dtZMFX.NewRow();
                     // The key is the station's DBM and the direction code joined by a dot, one row
                     // per enclosed station.
-                    acco_total["PK"] = dtFXZMB.Rows[i]["DBM"] + "." + diCode;
+                    acco_total["PK"] = dtFXZMB.Rows[i]["DBM"] + "." + polyCodes[j];
                     acco_total["BZLM"] = Srv.OnlineUser.StationCode;
                     acco_total["DZLM"] = dtFXZMB.Rows[i]["DBM"];
-                    acco_total["FXH"] = diCode;
+                    acco_total["FXH"] = polyCodes[j];
                     dtZMFX.Rows.Add(acco_total);
                 }
             }
@@ -301,8 +303,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     // index then moves on to 8.
                     pk = System.Convert.ToString(index++);
                     DataRow acco = dtFXPZ.NewRow();
-                    acco["PK"] = pk + "." + diCode + "." + Srv.OnlineUser.StationCode;
-                    acco["FXH"] = diCode;
+                    acco["PK"] = pk + "." + polyCodes[PolygonPoint.Count - 1] + "." + Srv.OnlineUser.StationCode;
+                    acco["FXH"] = polyCodes[PolygonPoint.Count - 1];
                     acco["ZMLM"] = Srv.OnlineUser.StationCode;
                     // The colour is stored as separate R, G and B text values. Alpha is not kept.
                     acco["COLOR_R"] = polyBrushs[PolygonPoint.Count - 1].Color.R.ToString();
@@ -336,8 +338,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                         }
                         pk = System.Convert.ToString(index++);
                         DataRow acco = dtFXPZ.NewRow();
-                        acco["PK"] = pk + "." + diCode + "." + Srv.OnlineUser.StationCode;
-                        acco["FXH"] = diCode;
+                        acco["PK"] = pk + "." + polyCodes[j] + "." + Srv.OnlineUser.StationCode;
+                        acco["FXH"] = polyCodes[j];
                         acco["ZMLM"] = Srv.OnlineUser.StationCode;
                         acco["COLOR_R"] = polyBrushs[j].Color.R.ToString();
                         acco["COLOR_G"] = polyBrushs[j].Color.G.ToString();
@@ -373,8 +375,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                     }
                     pk = System.Convert.ToString(index++);
                     DataRow acco = dtFXPZ.NewRow();
-                    acco["PK"] = pk + "." + diCode + "." + Srv.OnlineUser.StationCode;
-                    acco["FXH"] = diCode;
+                    acco["PK"] = pk + "." + polyCodes[j] + "." + Srv.OnlineUser.StationCode;
+                    acco["FXH"] = polyCodes[j];
                     acco["ZMLM"] = Srv.OnlineUser.StationCode;
                     acco["COLOR_R"] = polyBrushs[j].Color.R.ToString();
                     acco["COLOR_G"] = polyBrushs[j].Color.G.ToString();
@@ -395,6 +397,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             dts1[1] = dtFXPZ;//方向配置表
             Result result = Srv.bcf.Save("DirectionMgr", Srv.OnlineUser.StationCode, string.Empty, dts1);
             string resText = result.Text;
+            if (result.Status) NumPoly = PolygonPoint.Count; //已保存的区域不再是新区域
             // The server's result text is shown whichever button the user picks.
             MessageBox.Show(resText, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
 
