@@ -197,6 +197,33 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void AfterARoleAndItsUserAreDeletedTheUserDialogOffersTheRestAndTakesTheFreedCode()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("User.AppPages_UserConfForm"))
+            {
+                Select(UI.Get<ListView>(form, "lvGroups"), "调度员");
+                Ok(() => UI.Call(form, "miDeleteGroup_Click", null, E));
+                object[] roles = null;
+                var seen = UI.Run(() => UI.Call(form, "miNewUser_Click", null, E), Answer("User", f =>
+                {
+                    roles = UI.Get<ComboBox>(f, "cbGroup").Items.Cast<object>().ToArray();
+                    TextBox tb = UI.Get<TextBox>(f, "tbUser");
+                    foreach (string code in new[] { "zb01", "dd01" })
+                    {
+                        tb.Text = code;
+                        UI.Call(f, "tbUser_Leave", tb, E);
+                    }
+                    Fill(tb.Text, "王伟", "10.0.0.1", "10.0.0.2", "值班员", "甲班")(f);
+                }));
+                Assert.Equal(new object[] { "车站项目组", "值班员" }, roles);
+                Assert.Equal(new[] { "新建用户: ", "警告: 用户代码已存在!", "确认新建: 确定新建用户[王伟]?" }, seen);
+                Assert.Equal(new[] { "更新数据: 保存成功" }, Ok(() => Click(form, "btnSave")));
+            }
+            Assert.Equal(new[] { "ZZS.admin|车站项目组", "ZZS.dd01|值班员", "ZZS.zb01|值班员" }, Column("SELECT PK || '|' || GWM FROM xt_yh ORDER BY PK"));
+        }
+
+        [Fact]
         public void UserDialogRefusesEmptyFieldsAndIpPartsOver255()
         {
             UI.Fresh();
@@ -233,31 +260,39 @@ namespace WH.Tests
             }
         }
 
+        private static void NewPage(Form form, string id, string name)
+        {
+            UI.Call(form, "miNewFP_Click", null, E);
+            UI.Get<TextBox>(form, "tbPageID").Text = id;
+            UI.Get<TextBox>(form, "tbPageName").Text = name;
+            UI.Get<TextBox>(form, "tbPageInport").Text = "Ixvonix.Client.AppPages.WH";
+            UI.Get<TextBox>(form, "tbPageClass").Text = "User.AppPages_GWZYGD";
+            Assert.Equal(new[] { "警告: 是否确定新建页面文件[" + name + "]?" }, Ok(() => Click(form, "btnFPOK")));
+        }
+
         [Fact]
-        public void PageDefinitionsAreMadeModifiedAndDeleted()
+        public void PageDefinitionsAreModifiedDeletedAndMadeAfterEither()
         {
             UI.Fresh();
             using (Form form = UI.Open("User.AppPages_MenuConfForm"))
             {
                 ListView lv = UI.Get<ListView>(form, "lvFunctionPages");
-                UI.Get<TextBox>(form, "tbPageID").Text = "TEST";
-                UI.Get<TextBox>(form, "tbPageName").Text = "测试页";
-                UI.Get<TextBox>(form, "tbPageInport").Text = "Ixvonix.Client.AppPages.WH";
-                UI.Get<TextBox>(form, "tbPageClass").Text = "User.AppPages_GWZYGD";
-                Assert.Equal(new[] { "警告: 是否确定新建页面文件[测试页]?" }, Ok(() => Click(form, "btnFPOK")));
                 Select(lv, "股道目录");
                 UI.Get<TextBox>(form, "tbPageName").Text = "股道目录维护";
                 Ok(() => Click(form, "btnFPOK"));
+                NewPage(form, "TEST", "测试页");
                 Select(lv, "调机维护");
                 Ok(() => UI.Call(form, "miDeleteFP_Click", null, E));
+                NewPage(form, "TEST2", "测试页二");
                 Assert.Equal(new[] { "更新数据: 保存成功" }, Ok(() => Click(form, "btnSave")));
             }
-            Assert.Equal(new[] { "GDML|股道目录维护", "TEST|测试页" }, Column("SELECT CDMC || '|' || HZMC FROM xt_cdxdy WHERE CDMC IN ('GDML', 'TEST', 'DJWH') ORDER BY CDMC"));
+            Assert.Equal(new[] { "GDML|股道目录维护", "TEST|测试页", "TEST2|测试页二" },
+                Column("SELECT CDMC || '|' || HZMC FROM xt_cdxdy WHERE CDMC IN ('GDML', 'TEST', 'TEST2', 'DJWH') ORDER BY CDMC"));
             using (Form form = UI.Open("User.AppPages_MenuConfForm"))
             {
                 string[] items = Items(UI.Get<ListView>(form, "lvFunctionPages"));
-                Assert.Equal(11, items.Length);
-                Assert.Equal(new[] { "股道目录维护", "消息传递配置", "测试页" }, items.Skip(8));
+                Assert.Equal(12, items.Length);
+                Assert.Equal(new[] { "股道目录维护", "消息传递配置", "测试页", "测试页二" }, items.Skip(8));
             }
         }
 

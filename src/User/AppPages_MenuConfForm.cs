@@ -210,6 +210,12 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void miNewFP_Click(object sender, EventArgs e)
         {
+            tbPageID.Enabled = true;
+            tbPageID.Tag = null;
+            tbPageID.Text = "";
+            tbPageName.Text = "";
+            tbPageInport.Text = "";
+            tbPageClass.Text = "";
             tbPageID.Focus();
         }
 

@@ -36,7 +36,8 @@ namespace Ixvonix.Client.AppPages.WH.User
                 cbTeam.Items.Add(m_teams[i]);
 
             foreach (DataRow d in frame.dtGroups.Rows)
-                cbGroup.Items.Add(d["GWM"]);
+                if (d.RowState != DataRowState.Deleted)
+                    cbGroup.Items.Add(d["GWM"]);
 
             
             if (tbUser.Text == "" || tbUser.Text == null)
@@ -316,7 +317,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             {
                 foreach (DataRow dr in frame.dtUsers.Rows)
                 {
-                    if (dr["DM"].ToString() == tbUser.Text)
+                    if (dr.RowState != DataRowState.Deleted && dr["DM"].ToString() == tbUser.Text)
                     {
                         istrue = true;
                         break;
