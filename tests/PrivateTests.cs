@@ -46,34 +46,35 @@ namespace WH.Tests
         }
 
         [Fact]
-        public void YardsAddChangeDeleteAndSubmit()
+        public void YardsShowOnOpeningAndChangeAndDeleteTheRowClickedAfterADelete()
         {
             UI.Fresh();
             using (Form form = UI.Open("Private.AppPages_PriGDML"))
             {
-                TabControl tabs = UI.Get<TabControl>(form, "tabControl1");
-                tabs.SelectedIndex = 1;
-                tabs.SelectedIndex = 0;
+                ClickRow(form, 1);
+                Assert.Equal("出发场", UI.Get<TextBox>(form, "textBox_CMC").Text);
+                Press(form, "BTN_CML_Del");
+                ClickRow(form, 0);
                 UI.Get<TextBox>(form, "textBox_CDM").Text = "B";
                 UI.Get<TextBox>(form, "textBox_CMC").Text = "编组场";
                 UI.Get<ComboBox>(form, "comboBox_ZYCBZ").SelectedIndex = 0;
                 UI.Get<ComboBox>(form, "comboBox_CLX").SelectedIndex = 3;
                 UI.Get<ComboBox>(form, "comboBox_DXBZ").SelectedIndex = 1;
                 Press(form, "BTN_CML_Add");
-                ClickRow(form, 0);
-                Assert.Equal("到达场", UI.Get<TextBox>(form, "textBox_CMC").Text);
-                UI.Get<TextBox>(form, "textBox_CMC").Text = "到达一场";
-                Press(form, "BTN_CML_Change");
                 ClickRow(form, 1);
+                Assert.Equal("编组场", UI.Get<TextBox>(form, "textBox_CMC").Text);
+                UI.Get<TextBox>(form, "textBox_CMC").Text = "编组一场";
+                Press(form, "BTN_CML_Change");
+                ClickRow(form, 0);
                 Press(form, "BTN_CML_Del");
                 Assert.Equal(new[] { "更新数据: 更新数据成功" }, UI.Run(() => Press(form, "BTN_Submit")));
             }
-            Assert.Equal(new[] { "ZZS.1|D|到达一场|到达|0", "ZZS.3|B|编组场|编组|1" },
+            Assert.Equal(new[] { "ZZS.3|B|编组一场|编组|1" },
                 Column("SELECT PK || '|' || CDM || '|' || CMC || '|' || CLX || '|' || DXBZ FROM pg_cdml WHERE ZMLM = 'ZZS'"));
         }
 
         [Fact]
-        public void TracksAddChangeDeleteAndSubmitWithTheirOwnOneWayFlag()
+        public void TracksAddChangeAndDeleteTheRowClickedAfterADeleteWithTheirOwnOneWayFlag()
         {
             UI.Fresh();
             using (Form form = UI.Open("Private.AppPages_PriGDML"))
@@ -83,10 +84,12 @@ namespace WH.Tests
                 ClickRow(form, 2);
                 Assert.Equal("1", dxbz.Text);
                 ClickRow(form, 0);
-                UI.Get<TextBox>(form, "textBox_GDMC").Text = "1道正线";
+                Press(form, "BTN_GDML_Del");
+                ClickRow(form, 0);
+                UI.Get<TextBox>(form, "textBox_GDMC").Text = "2道正线";
                 dxbz.SelectedIndex = 1;
                 Press(form, "BTN_GDML_Change");
-                ClickRow(form, 3);
+                ClickRow(form, 2);
                 Press(form, "BTN_GDML_Del");
                 UI.Get<ComboBox>(form, "comboBox_CB").Text = "F";
                 UI.Get<TextBox>(form, "textBox_GDM").Text = "5G";
@@ -98,7 +101,7 @@ namespace WH.Tests
                 Press(form, "BTN_GDML_Add");
                 Assert.Equal(new[] { "更新数据: 更新数据成功" }, UI.Run(() => Press(form, "BTN_Submit")));
             }
-            Assert.Equal(new[] { "1G|1道正线|１：单向", "2G|2道|0", "3G|3道|1", "5G|5道|０：双向" },
+            Assert.Equal(new[] { "2G|2道正线|１：单向", "3G|3道|1", "5G|5道|０：双向" },
                 Column("SELECT GDM || '|' || GDMC || '|' || DXBZ FROM pg_gdml WHERE ZMLM = 'ZZS' ORDER BY GDM"));
             using (Form form = UI.Open("User.AppPages_GWZYGD"))
                 Assert.Contains("5G", UI.Get<CheckedListBox>(form, "clbGD").Items.Cast<object>().Select(o => o.ToString()));

@@ -30,6 +30,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             Railfield = list[0];
             Railway = list[1];
             Initia_Page();
+            tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);//显示第一页的场表
             Grid.Refresh();
         }
         /// <summary>
@@ -62,8 +63,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         //切换表格显示的数据表
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only this handler sets the two tab flags. Both flags start false, so grid clicks
-            // fill no fields until the selected tab has changed at least once.
+            // Only this handler sets the two tab flags; the constructor runs it once for the first tab.
             if (tabControl1.SelectedIndex == 0)
             {
                 tagRailfield = true;
@@ -132,11 +132,14 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // The fields are read by cell position, not by name, so they depend on the column
             // order the server sends. In the yard table, cells 2 to 6 and 8 to 9 are read and cell
             // 7 is skipped.
+            // Mono raises CellClick before it selects the clicked cell once the rows were rebuilt.
+            Grid.ClearSelection();
+            Grid.CurrentCell.Selected = true;
             if (tagRailfield)
                 {
-                    // The clicked row index is kept so Delete can act on it after the grid
-                    // selection moves.
-                    this.rowcmlid = e.RowIndex;
+                    // The clicked row's index in the table is kept so Delete can act on it after
+                    // the grid selection moves; deleted rows leave the grid but not the table.
+                    this.rowcmlid = Railfield.Rows.IndexOf(((DataRowView)Grid.SelectedCells[0].OwningRow.DataBoundItem).Row);
                     this.textBox_CDM.Text = Grid.SelectedCells[0].OwningRow.Cells[2].Value.ToString();
                     this.textBox_CMC.Text = Grid.SelectedCells[0].OwningRow.Cells[3].Value.ToString();
                     this.comboBox_ZYCBZ.Text = Grid.SelectedCells[0].OwningRow.Cells[4].Value.ToString();
@@ -149,7 +152,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 }
             if (tagRailway)
             {
-                    this.rowgdmlid = e.RowIndex;
+                    this.rowgdmlid = Railway.Rows.IndexOf(((DataRowView)Grid.SelectedCells[0].OwningRow.DataBoundItem).Row);
                     this.textBox_GDM.Text = Grid.SelectedCells[0].OwningRow.Cells[2].Value.ToString();
                     this.textBox_GDMC.Text = Grid.SelectedCells[0].OwningRow.Cells[3].Value.ToString();
                     this.textBox_GDJM.Text = Grid.SelectedCells[0].OwningRow.Cells[4].Value.ToString();
@@ -223,19 +226,20 @@ namespace Ixvonix.Client.AppPages.WH.Private
         {
             // Delete marks a loaded row as deleted so that Save can send it. A row added in this
             // session is removed from the table at once instead.
+            Grid.CurrentCell = null;//Mono leaves the current cell on a deleted last row and fails on the next click
             Railfield.Rows[rowcmlid].Delete();
             Grid.Refresh();
         }
         //修改
         private void BTN_CML_Change_Click(object sender, EventArgs e)
         {
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["CDM"] = this.textBox_CDM.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["CMC"] = this.textBox_CMC.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["ZYCBZ"] = this.comboBox_ZYCBZ.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["CLX"] = this.comboBox_CLX.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["DXBZ"] = this.comboBox_DXBZ.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["SFXMS"] = this.textBox_SFXMS.Text;
-            Railfield.Rows[Grid.SelectedCells[0].RowIndex]["WFXMS"] = this.textBox_WFXMS.Text;
+            Railfield.Rows[rowcmlid]["CDM"] = this.textBox_CDM.Text;
+            Railfield.Rows[rowcmlid]["CMC"] = this.textBox_CMC.Text;
+            Railfield.Rows[rowcmlid]["ZYCBZ"] = this.comboBox_ZYCBZ.Text;
+            Railfield.Rows[rowcmlid]["CLX"] = this.comboBox_CLX.Text;
+            Railfield.Rows[rowcmlid]["DXBZ"] = this.comboBox_DXBZ.Text;
+            Railfield.Rows[rowcmlid]["SFXMS"] = this.textBox_SFXMS.Text;
+            Railfield.Rows[rowcmlid]["WFXMS"] = this.textBox_WFXMS.Text;
             Grid.Refresh();
         }
         #endregion
@@ -245,23 +249,24 @@ namespace Ixvonix.Client.AppPages.WH.Private
         {
             // This works like the yard delete. It uses the index recorded by the last grid click
             // on the track tab.
+            Grid.CurrentCell = null;//Mono leaves the current cell on a deleted last row and fails on the next click
             Railway.Rows[rowgdmlid].Delete();
             Grid.Refresh();
         }
         //修改
         private void BTN_GDML_Change_Click(object sender, EventArgs e)
         {
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["GDM"] = this.textBox_GDM.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["GDMC"] = this.textBox_GDMC.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["GDJM"] = this.textBox_GDJM.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["CB"] = this.comboBox_CB.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["ZYXBZ"] = this.comboBox_ZYXBZ.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["DXBZ"] = this.comboBox_GDML_DXBZ.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["JCFX"] = this.comboBox_JCFX.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["FSBZ"] = this.comboBox_FSBZ.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["JLBJ"] = this.comboBox_JLBJ.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["HC"] = this.textBox_HC.Text;
-            Railway.Rows[Grid.SelectedCells[0].RowIndex]["RCS"] = this.textBox_RCS.Text;
+            Railway.Rows[rowgdmlid]["GDM"] = this.textBox_GDM.Text;
+            Railway.Rows[rowgdmlid]["GDMC"] = this.textBox_GDMC.Text;
+            Railway.Rows[rowgdmlid]["GDJM"] = this.textBox_GDJM.Text;
+            Railway.Rows[rowgdmlid]["CB"] = this.comboBox_CB.Text;
+            Railway.Rows[rowgdmlid]["ZYXBZ"] = this.comboBox_ZYXBZ.Text;
+            Railway.Rows[rowgdmlid]["DXBZ"] = this.comboBox_GDML_DXBZ.Text;
+            Railway.Rows[rowgdmlid]["JCFX"] = this.comboBox_JCFX.Text;
+            Railway.Rows[rowgdmlid]["FSBZ"] = this.comboBox_FSBZ.Text;
+            Railway.Rows[rowgdmlid]["JLBJ"] = this.comboBox_JLBJ.Text;
+            Railway.Rows[rowgdmlid]["HC"] = this.textBox_HC.Text;
+            Railway.Rows[rowgdmlid]["RCS"] = this.textBox_RCS.Text;
             Grid.Refresh();
         }
         private void BTN_GDML_Add_Click(object sender, EventArgs e)
