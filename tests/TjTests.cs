@@ -108,6 +108,21 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void LastCatalogueRowIsDeletedAndAnotherRowClicked()
+        {
+            UI.Fresh();
+            using (Form form = Open(0))
+            {
+                PickReport(form, "ZCTJ");
+                Click(form, "btn_mldel");
+                PickReport(form, "XCTJ");
+                Click(form, "btn_submit", "提示: 保存成功");
+            }
+            using (Form form = Open(0))
+                Assert.Equal(new object[] { "JCTJ", "XCTJ" }, Cells(UI.Get<DataGridView>(form, "dgv_ml"), "TCODE"));
+        }
+
+        [Fact]
         public void InReportRulesAreAddedDeletedAndSubmitted()
         {
             UI.Fresh();
@@ -208,6 +223,19 @@ namespace WH.Tests
                 Click(form, "btn_rerule");
                 Assert.All(boxes, b => Assert.Equal("", UI.Get<Control>(form, b).Text));
             }
+        }
+
+        [Fact]
+        public void UploadRulesSavedTwiceKeepTheLatestOnce()
+        {
+            UI.Fresh();
+            using (Form form = Open(4))
+                foreach (string rule in new[] { "A[MM][DD]", "B[MM][DD]" })
+                {
+                    UI.Get<TextBox>(form, "tb_filenamerule").Text = rule;
+                    Click(form, "btn_rulesave", "提示: 保存成功");
+                }
+            Assert.Equal(new object[] { "B[MM][DD]" }, Column("SELECT FILERULE FROM tj_sbpz WHERE ZMLM = 'ZZS'"));
         }
 
         [Fact]
@@ -317,6 +345,36 @@ namespace WH.Tests
             Assert.Equal(new object[] { "JCTJ|2|4" }, Column("SELECT TCODE || '|' || RPTROW || '|' || RPTCOL FROM tj_btgs"));
             Assert.Equal(new object[] { "现在车|1|1,2", "重车|2|1", "空车|2|2", "合计|1|3", "合计|2|3" },
                 Column("SELECT BT || '|' || HH || '|' || LH FROM tj_btxx WHERE TCODE = 'JCTJ' ORDER BY XH"));
+        }
+
+        [Fact]
+        public void ReportWithoutLayoutAfterOneWithStartsEmptyAtItsColumnCount()
+        {
+            UI.Fresh();
+            using (Form form = Open(4))
+            {
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点现在车报表";
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点装车报表";
+                Assert.Empty(UI.Get<ListBox>(form, "_Ctrl_lBox").Items);
+                Assert.Equal(2, UI.Get<NumericUpDown>(form, "_Ctrl_NmcC").Value);
+                AddTitle(form, "装车", 1, "1,2");
+                Click(form, "_Ctrl_btnSave");
+            }
+            Assert.Equal(new object[] { "装车|1|1,2" }, Column("SELECT BT || '|' || HH || '|' || LH FROM tj_btxx WHERE TCODE = 'ZCTJ'"));
+        }
+
+        [Fact]
+        public void StoredLayoutCapsTheTitleRowAtItsRows()
+        {
+            UI.Fresh();
+            using (Form form = Open(4))
+            {
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点装车报表";
+                UI.Get<NumericUpDown>(form, "_Ctrl_NmcR").Value = 3;
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点现在车报表";
+                Assert.Equal(2, UI.Get<NumericUpDown>(form, "_Ctrl_NmcR").Value);
+                Assert.Equal(2, UI.Get<NumericUpDown>(form, "_Ctrl_NmcTit").Maximum);
+            }
         }
 
         [Fact]

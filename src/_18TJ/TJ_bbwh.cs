@@ -372,6 +372,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
         }
         private void btn_mldel_Click(object sender, EventArgs e)
         {
+            // Mono leaves the current cell of grid_bn_ml (bound to the same table) on a removed row.
+            grid_bn_ml.CurrentCell = null;
             // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
             dtml.DefaultView.Delete(RowMLID);
         }
@@ -636,6 +638,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 drnumb1["XBSJ"] = tb_xbsd.Text;
                 dtsbpz.Rows.Add(drnumb1);
                 A1 = Srv.bcf.Save("EighteenTJMgr", Srv.OnlineUser.StationCode, "SBPZ", new object[] { dtsbpz });
+                dtsbpz.AcceptChanges();
                 MessageBox.Show(A1.Text.ToString(),"提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
@@ -773,7 +776,9 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 {
                     // Quotes are doubled so a code containing ' does not break the Select filter.
                     int intCol= dtzw.Select("TCODE='" + strRptCode.Replace("'", "''") + "'").Length;
-                    _Ctrl_NmcC.Value = intCol + 1;
+                    _Ctrl_NmcC.Value = intCol;
+                    _dicInfo.Clear();
+                    _Ctrl_lBox.Items.Clear();
                     _Ctrl_FGrid.Cols.Count = intCol+1;
                     _Ctrl_FGrid.Cols[0].Width = 20;
                 }
@@ -797,6 +802,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                         _Ctrl_lBox.Items.Add(str);
                     }
                     FGridView();
+                    _Ctrl_NmcR.Value = _Ctrl_FGrid.Rows.Count;
                 }
                 
             }
