@@ -210,12 +210,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void miNewFP_Click(object sender, EventArgs e)
         {
-            tbPageID.Enabled = true;
-            tbPageID.Tag = null;
-            tbPageID.Text = "";
-            tbPageName.Text = "";
-            tbPageInport.Text = "";
-            tbPageClass.Text = "";
+            lvFunctionPages_SelectedIndexChanged(sender, e);//无选中页面: 新建状态
             tbPageID.Focus();
         }
 
