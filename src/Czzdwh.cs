@@ -647,7 +647,6 @@ namespace Ixvonix.Client.AppPages.WH
 			dtCZ=((System.Collections.Generic.List<DataTable>)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ChGdMgr",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{""}).Data)[3];
 			
 			DBGrid1.DataSource=dtCZ;
-			this.dbgrid_init_Load();
 			// Each RemoveAt shifts later columns left, so these six calls drop original columns 2,
 			// 4, 3, 5, 13 and 14 in that order. Changing one index changes which columns the later
 			// calls hit.
@@ -657,6 +656,7 @@ namespace Ixvonix.Client.AppPages.WH
 			this.DBGrid1.Columns.RemoveAt(2);
 			this.DBGrid1.Columns.RemoveAt(9);
 			this.DBGrid1.Columns.RemoveAt(9);
+			this.dbgrid_init_Load();
 			this.DBGrid1.Columns["dm"].Caption="代码";
 			this.DBGrid1.Columns["czm"].Caption="全称";
 			this.DBGrid1.Columns["zz"].Caption="自重";
@@ -693,11 +693,11 @@ namespace Ixvonix.Client.AppPages.WH
 			// Takes the second table of the array returned by "TrainFCMgr".
 			dtDirection=((DataTable[])Ixvonix.Client.PresentationService.Srv.bcf.Get("TrainFCMgr",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{}).Data)[1];
 			DBGrid1.DataSource=dtDirection;
-			dbgrid_init_Load();
 			// After the first removal, index 5 is original column 6, so original columns 4 and 6
 			// are dropped.
 			this.DBGrid1.Columns.RemoveAt(4);
 			this.DBGrid1.Columns.RemoveAt(5);
+			dbgrid_init_Load();
 			this.DBGrid1.Columns["FXDM"].Caption="方向";
 			this.DBGrid1.Columns["FXHM"].Caption="方向名";
 			this.DBGrid1.Columns["ZMLM"].Caption="确报站";
@@ -776,10 +776,10 @@ namespace Ixvonix.Client.AppPages.WH
 			this.Text="当前字典维护："+this.站名字典ToolStripMenuItem.Text;
             dtZM = (DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Get("ZMzdwh", "", "", new object[] { "", "" }).Data;
 			DBGrid1.DataSource=dtZM;
-			dbgrid_init_Load();
 		    // Column 0 is dropped, so the captions and the index-based combo setup below refer to
 		    // the remaining columns in query order.
 		    DBGrid1.Columns.RemoveAt(0);
+			dbgrid_init_Load();
 			this.DBGrid1.Columns[0].Caption="站名";
 			this.DBGrid1.Columns[1].Caption="电报码";
 			this.DBGrid1.Columns[2].Caption="拼音码";

@@ -109,7 +109,15 @@ namespace C1.Win.C1Input
                 case NavigatorButtonEnum.Delete:
                     if (cm.Position >= 0 && MessageBox.Show(UIStrings["Do you want to delete the row?"], Text,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        cm.RemoveAt(cm.Position);
+                    {
+                        int row = cm.Position;
+                        // Mono's DataGridView keeps editing a removed row and fails on the next cell change: end the edit first.
+                        IDataGridViewEditingControl edit = FindForm().ActiveControl as IDataGridViewEditingControl;
+                        if (edit != null) edit.EditingControlDataGridView.EndEdit();
+                        cm.RemoveAt(row);
+                        // Mono's RemoveAt leaves Position one past the row that took the deleted one's place.
+                        if (row < cm.Count) cm.Position = row;
+                    }
                     break;
                 case NavigatorButtonEnum.Edit: if (cm.Position >= 0) ((IEditableObject)cm.Current).BeginEdit(); break;
             }

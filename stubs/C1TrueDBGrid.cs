@@ -219,7 +219,7 @@ namespace C1.Win.C1TrueDBGrid
             }
         }
 
-        /// <summary>The grid's columns in display order; a removed column is hidden.</summary>
+        /// <summary>The grid's columns in display order; a removed column leaves the grid.</summary>
         public class ColumnList : IEnumerable<C1DataColumn>
         {
             internal readonly List<C1DataColumn> list = new List<C1DataColumn>();
@@ -233,8 +233,9 @@ namespace C1.Win.C1TrueDBGrid
 
             public void RemoveAt(int index)
             {
-                list[index].column.Visible = false;
-                list[index].filter.Visible = false;
+                // Removed, not hidden: Mono's DataGridView counts hidden columns when it scrolls a cell into view.
+                list[index].grid.view.Columns.Remove(list[index].column);
+                list[index].filter.Dispose();
                 C1TrueDBGrid grid = list[index].grid;
                 list.RemoveAt(index);
                 grid.LayoutFilterBar();

@@ -16,6 +16,8 @@ namespace WH.Tests
 
         private static DataView View(Form form) { return ((DataTable)Grid(form).DataSource).DefaultView; }
 
+        private static DataGridView Cells(Form form) { return UI.Get<DataGridView>(Grid(form), "view"); }
+
         private static void Menu(Form form, string text)
         {
             ToolStripDropDownButton query = UI.Get<ToolStripDropDownButton>(form, "toolStripDropDownButton1");
@@ -44,7 +46,7 @@ namespace WH.Tests
         /// <summary>Types a text into a cell of the grid as a user does, leaving the edit pending.</summary>
         private static void Type(Form form, int row, string field, string text)
         {
-            DataGridView view = (DataGridView)Grid(form).Controls.Cast<Control>().First(c => c is DataGridView);
+            DataGridView view = Cells(form);
             Go(form, row);
             view.CurrentCell = view.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == field);
             view.BeginEdit(true);
@@ -245,11 +247,14 @@ namespace WH.Tests
         public void ZoomScalesTheShownDictionaryFromItsOwnWidths()
         {
             UI.Fresh();
+            Srv.bcf.Db.Execute("UPDATE pg_czzd SET sz = '广州铁路集团有限公司'");
+            Srv.bcf.Db.Execute("UPDATE pg_clfx SET ID = ID || '号车流方向序号'");
+            Srv.bcf.Db.Execute("UPDATE pg_zm SET ZM = ZM || '站货运车场一场'");
             using (Form form = UI.Open("Czzdwh"))
             {
                 Menu(form, "收发货人");
                 Button(form, "放大");
-                foreach (string item in new[] { "品名字典", "站名方向", "不统计字典" })
+                foreach (string item in new[] { "品名字典", "站名方向", "不统计字典", "车种字典", "车流方向", "站名字典" })
                 {
                     Menu(form, item);
                     int[] baseline = Grid(form).Splits[0].DisplayColumns.Select(c => c.Width).ToArray();
@@ -276,6 +281,56 @@ namespace WH.Tests
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
                 Assert.Equal(new[] { "01|H|哈尔滨铁路局|哈", "10|G|广州铁路集团|广", "11||新成都局|" }, Rows("SELECT * FROM pg_jm ORDER BY ljdm"));
+            }
+        }
+
+        [Fact]
+        public void TwoDeletesInARowRemoveTheRowsTheGridMarks()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("Czzdwh"))
+            {
+                Menu(form, "站名字典");
+                Button(form, "删除", Yes);
+                Assert.Equal("记录: 1  共 2", UI.Get<Label>(UI.Get<Control>(form, "DbNavigator1"), "position").Text);
+                Assert.Equal("CSQ", ((DataRowView)Cells(form).CurrentRow.DataBoundItem)["PK"]);
+                Button(form, "删除", Yes);
+                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
+                Assert.Equal(new[] { "GIW" }, Rows("SELECT PK FROM pg_zm"));
+                Menu(form, "站名字典");
+                Assert.Equal(new object[] { "GIW" }, View(form).Cast<DataRowView>().Select(r => r["PK"]));
+            }
+        }
+
+        [Fact]
+        public void DeletingTheRowBeingEditedLeavesThePageRunning()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("Czzdwh"))
+            {
+                Menu(form, "站名字典");
+                Type(form, 2, "DBM", "GIX");
+                Button(form, "删除", Yes);
+                Cells(form).CurrentCell = Cells(form).Rows[0].Cells[0];
+                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
+                Assert.Equal(new[] { "ZZS", "CSQ" }, Rows("SELECT PK FROM pg_zm ORDER BY rowid"));
+            }
+        }
+
+        [Fact]
+        public void CzAValueTypedWhereShuZhuIsShownIsSavedInShuZhu()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("Czzdwh"))
+            {
+                Menu(form, "车种字典");
+                // Where 属主 of the second row is shown on opening: selecting 属主 must not move it.
+                System.Drawing.Rectangle shown = Cells(form).GetCellDisplayRectangle(UI.Get<DataGridViewColumn>(Grid(form).Columns["sz"], "column").Index, 1, false);
+                Type(form, 0, "sz", "路");
+                DataGridView.HitTestInfo hit = Cells(form).HitTest(shown.X + 1, shown.Y + 1);
+                Type(form, hit.RowIndex, Cells(form).Columns[hit.ColumnIndex].DataPropertyName, "局");
+                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
+                Assert.Equal(new[] { "C|路", "P|局", "YZ|铁" }, Rows("SELECT jm, sz FROM pg_czzd ORDER BY rowid"));
             }
         }
     }
