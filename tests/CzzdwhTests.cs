@@ -318,6 +318,22 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void DeletingARowWithADropDownInEditKeepsThePickOutOfTheRowsLeft()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("Czzdwh"))
+            {
+                Menu(form, "站名字典");
+                Type(form, 0, "JM", "兰");
+                Assert.Equal("兰", Cells(form).EditingControl.Text);
+                Button(form, "删除", Yes);
+                Cells(form).CurrentCell = Cells(form).Rows[1].Cells[0];
+                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
+                Assert.Equal(new[] { "CSQ|09", "GIW|11" }, Rows("SELECT PK, JM FROM pg_zm ORDER BY rowid"));
+            }
+        }
+
+        [Fact]
         public void CzAValueTypedWhereShuZhuIsShownIsSavedInShuZhu()
         {
             UI.Fresh();

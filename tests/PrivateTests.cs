@@ -51,6 +51,8 @@ namespace WH.Tests
             UI.Fresh();
             using (Form form = UI.Open("Private.AppPages_PriGDML"))
             {
+                DataGridView grid = UI.Get<DataGridView>(form, "Grid");
+                Assert.Equal(new[] { "场代码", "False" }, new[] { grid.Columns["CDM"].HeaderText, grid.Columns["BLBZ1"].Visible.ToString() });
                 ClickRow(form, 1);
                 Assert.Equal("出发场", UI.Get<TextBox>(form, "textBox_CMC").Text);
                 Press(form, "BTN_CML_Del");

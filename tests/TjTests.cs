@@ -123,6 +123,28 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void CatalogueRowsAfterADeletedOneShowTheirOwnFieldsAndANewReportIsAdded()
+        {
+            UI.Fresh();
+            using (Form form = Open(0))
+            {
+                PickReport(form, "JCTJ");
+                Click(form, "btn_mldel");
+                foreach (string code in new[] { "XCTJ", "ZCTJ" })
+                {
+                    Assert.Empty(UI.Run(() => PickReport(form, code)));
+                    Assert.Equal(code, UI.Get<TextBox>(form, "tb_jm").Text);
+                    Assert.Equal(new object[] { code, code }, Cells(UI.Get<DataGridView>(form, "dgv_zw"), "TCODE"));
+                }
+                UI.Get<TextBox>(form, "tb_jm").Text = "NEWTJ";
+                Click(form, "btn_mladd");
+                Click(form, "btn_submit", "提示: 保存成功");
+            }
+            using (Form form = Open(0))
+                Assert.Equal(new object[] { "NEWTJ", "XCTJ", "ZCTJ" }, Cells(UI.Get<DataGridView>(form, "dgv_ml"), "TCODE"));
+        }
+
+        [Fact]
         public void InReportRulesAreAddedDeletedAndSubmitted()
         {
             UI.Fresh();
@@ -361,6 +383,24 @@ namespace WH.Tests
                 Click(form, "_Ctrl_btnSave");
             }
             Assert.Equal(new object[] { "装车|1|1,2" }, Column("SELECT BT || '|' || HH || '|' || LH FROM tj_btxx WHERE TCODE = 'ZCTJ'"));
+        }
+
+        [Fact]
+        public void FirstPickedReportFollowsTheHeaderRowCount()
+        {
+            UI.Fresh();
+            using (Form form = Open(4))
+            {
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点装车报表";
+                AddTitle(form, "装车", 1, "1,2");
+                Click(form, "_Ctrl_btnSave");
+            }
+            using (Form form = Open(4))
+            {
+                UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点装车报表";
+                Assert.Equal(new[] { "|装车|装车" }, Preview(UI.Get<C1FlexGrid>(form, "_Ctrl_FGrid")));
+                Assert.Equal(1, UI.Get<NumericUpDown>(form, "_Ctrl_NmcTit").Maximum);
+            }
         }
 
         [Fact]

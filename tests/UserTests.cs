@@ -296,6 +296,28 @@ namespace WH.Tests
             }
         }
 
+        [Fact]
+        public void APageChangedTwiceInARowThenAConfirmMakesANewPage()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("User.AppPages_MenuConfForm"))
+            {
+                ListView lv = UI.Get<ListView>(form, "lvFunctionPages");
+                foreach (string[] names in new[] { new[] { "股道目录", "股道目录一" }, new[] { "股道目录一", "股道目录二" } })
+                {
+                    Select(lv, names[0]);
+                    UI.Get<TextBox>(form, "tbPageName").Text = names[1];
+                    Ok(() => Click(form, "btnFPOK"));
+                }
+                UI.Get<TextBox>(form, "tbPageID").Text = "TEST";
+                UI.Get<TextBox>(form, "tbPageName").Text = "测试页";
+                Assert.Equal(new[] { "警告: 是否确定新建页面文件[测试页]?" }, Ok(() => Click(form, "btnFPOK")));
+                Assert.Equal(new[] { "更新数据: 保存成功" }, Ok(() => Click(form, "btnSave")));
+            }
+            Assert.Equal(new[] { "GDML|股道目录二", "TEST|测试页" },
+                Column("SELECT CDMC || '|' || HZMC FROM xt_cdxdy WHERE CDMC IN ('GDML', 'TEST') ORDER BY CDMC"));
+        }
+
         private static void NewMenu(Form form, TreeNode at, string handler, string sx, string id, string name, int page)
         {
             TreeView tv = UI.Get<TreeView>(form, "tvMenus");

@@ -31,6 +31,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             Railway = list[1];
             Initia_Page();
             tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);//显示第一页的场表
+            // Mono makes the bound columns again when the form is first shown: set them once more then.
+            Load += tabControl1_SelectedIndexChanged;
             Grid.Refresh();
         }
         /// <summary>

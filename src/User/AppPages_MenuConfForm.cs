@@ -285,6 +285,8 @@ namespace Ixvonix.Client.AppPages.WH.User
             // The combo and its id list are rebuilt together so that the index mapping used by the
             // menu editor stays aligned.
             lvFunctionPages.Clear();
+            // Mono's Clear raises no SelectedIndexChanged for the selected item it removes: back to create mode.
+            lvFunctionPages_SelectedIndexChanged(lvFunctionPages, EventArgs.Empty);
             cbFP.Items.Clear();
             cbFP.Items.Add("<空>");
             if (dtCDXDY.Rows.Count > 0)

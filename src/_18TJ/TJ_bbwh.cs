@@ -344,15 +344,15 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 if (e.RowIndex != -1 & e.ColumnIndex != -1)
                 {
                     RowMLID = e.RowIndex;
-                    tb_jm.Text = dtml.Rows[RowMLID]["TCODE"].ToString();
-                    tb_qm.Text = dtml.Rows[RowMLID]["BBBM"].ToString();
-                    tb_jc.Text = dtml.Rows[RowMLID]["BBJC"].ToString();
-                    tb_cc.Text = dtml.Rows[RowMLID]["TITLE"].ToString();
-                    cb_sb.Text = dtml.Rows[RowMLID]["SBBZ"].ToString();
-                    tb_row.Text = dtml.Rows[RowMLID]["ROWSNUM"].ToString();
-                    tb_col.Text = dtml.Rows[RowMLID]["COLUMNSNUM"].ToString();
+                    tb_jm.Text = dtml.DefaultView[RowMLID]["TCODE"].ToString();
+                    tb_qm.Text = dtml.DefaultView[RowMLID]["BBBM"].ToString();
+                    tb_jc.Text = dtml.DefaultView[RowMLID]["BBJC"].ToString();
+                    tb_cc.Text = dtml.DefaultView[RowMLID]["TITLE"].ToString();
+                    cb_sb.Text = dtml.DefaultView[RowMLID]["SBBZ"].ToString();
+                    tb_row.Text = dtml.DefaultView[RowMLID]["ROWSNUM"].ToString();
+                    tb_col.Text = dtml.DefaultView[RowMLID]["COLUMNSNUM"].ToString();
                     Result rs;
-                    rs = Srv.bcf.Get("EighteenTJMgr", Srv.OnlineUser.StationCode, "TCODE",dtml.Rows[RowMLID]["TCODE"].ToString());
+                    rs = Srv.bcf.Get("EighteenTJMgr", Srv.OnlineUser.StationCode, "TCODE",dtml.DefaultView[RowMLID]["TCODE"].ToString());
                     // Each catalogue click replaces dtzw with the selected report's columns and
                     // rebinds the grid. Unsaved column edits for the previous report are dropped
                     // from the grid's source.
@@ -384,6 +384,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             {
                 foreach (DataRow dr in dtml.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     // The typed code is upper-cased before the compare and on insert, so "ab" and
                     // "AB" count as the same report. A duplicate returns silently, with no
                     // message.
@@ -804,6 +805,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     FGridView();
                     _Ctrl_NmcR.Value = _Ctrl_FGrid.Rows.Count;
                 }
+                _Ctrl_NmcR_ValueChanged(sender, e);// the preview rows and the title-row cap follow 表头行数
                 
             }
             catch (Exception ex)
