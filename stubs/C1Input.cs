@@ -115,9 +115,8 @@ namespace C1.Win.C1Input
                         // For a drop-down cell Mono leaves the grid itself as the active control.
                         Control active = FindForm().ActiveControl;
                         IDataGridViewEditingControl edit = active as IDataGridViewEditingControl;
-                        C1.Win.C1TrueDBGrid.C1TrueDBGrid grid = active as C1.Win.C1TrueDBGrid.C1TrueDBGrid;
-                        if (edit != null) edit.EditingControlDataGridView.EndEdit();
-                        if (grid != null) grid.view.EndEdit();
+                        DataGridView grid = edit != null ? edit.EditingControlDataGridView : active as DataGridView;
+                        if (grid != null) grid.EndEdit();
                         cm.RemoveAt(row);
                         // Mono's RemoveAt leaves Position one past the row that took the deleted one's place.
                         if (row < cm.Count) cm.Position = row;

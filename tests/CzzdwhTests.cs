@@ -325,6 +325,7 @@ namespace WH.Tests
             {
                 Menu(form, "站名字典");
                 Type(form, 0, "JM", "兰");
+                Cells(form).Focus();
                 Assert.Equal("兰", Cells(form).EditingControl.Text);
                 Button(form, "删除", Yes);
                 Cells(form).CurrentCell = Cells(form).Rows[1].Cells[0];
