@@ -303,7 +303,7 @@ namespace WH.Tests
         }
 
         [Fact]
-        public void DeletingTheRowBeingEditedLeavesThePageRunning()
+        public void DeletingTheRowBeingEditedInATextOrADropDownCellLeavesThePageRunningAndTheOtherRowsAlone()
         {
             UI.Fresh();
             using (Form form = UI.Open("Czzdwh"))
@@ -312,25 +312,13 @@ namespace WH.Tests
                 Type(form, 2, "DBM", "GIX");
                 Button(form, "删除", Yes);
                 Cells(form).CurrentCell = Cells(form).Rows[0].Cells[0];
-                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
-                Assert.Equal(new[] { "ZZS", "CSQ" }, Rows("SELECT PK FROM pg_zm ORDER BY rowid"));
-            }
-        }
-
-        [Fact]
-        public void DeletingARowWithADropDownInEditKeepsThePickOutOfTheRowsLeft()
-        {
-            UI.Fresh();
-            using (Form form = UI.Open("Czzdwh"))
-            {
-                Menu(form, "站名字典");
                 Type(form, 0, "JM", "兰");
                 Cells(form).Focus();
                 Assert.Equal("兰", Cells(form).EditingControl.Text);
                 Button(form, "删除", Yes);
-                Cells(form).CurrentCell = Cells(form).Rows[1].Cells[0];
+                Cells(form).CurrentCell = Cells(form).Rows[0].Cells[0];
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
-                Assert.Equal(new[] { "CSQ|09", "GIW|11" }, Rows("SELECT PK, JM FROM pg_zm ORDER BY rowid"));
+                Assert.Equal(new[] { "CSQ|09" }, Rows("SELECT PK, JM FROM pg_zm ORDER BY rowid"));
             }
         }
 
