@@ -30,9 +30,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             Railfield = list[0];
             Railway = list[1];
             Initia_Page();
-            tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);//显示第一页的场表
-            // Mono makes the bound columns again when the form is first shown: set them once more then.
-            Load += tabControl1_SelectedIndexChanged;
+            // Run on Load, not here: Mono makes the bound columns again when the form is first shown.
+            Load += tabControl1_SelectedIndexChanged;//显示第一页的场表
             Grid.Refresh();
         }
         /// <summary>
@@ -65,7 +64,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         //切换表格显示的数据表
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only this handler sets the two tab flags; the constructor runs it once for the first tab.
+            // Only this handler sets the two tab flags; the form's Load runs it once for the first tab.
             if (tabControl1.SelectedIndex == 0)
             {
                 tagRailfield = true;
