@@ -28,6 +28,11 @@ namespace WH.Tests
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].Value).ToArray();
         }
 
+        private static object[] Shown(DataGridView grid)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => (object)c.HeaderText).ToArray();
+        }
+
         private static int RowOf(DataGridView grid, string code)
         {
             return grid.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && r.Cells["TCODE"].Value.ToString() == code).Index;
@@ -100,8 +105,10 @@ namespace WH.Tests
                 Column("SELECT BBBM || '|' || BBJC || '|' || TITLE || '|' || SBBZ || '|' || ROWSNUM || '|' || COLUMNSNUM FROM tj_bbml WHERE TCODE = 'FHTJ'"));
             using (Form form = Open(0))
             {
+                PickReport(form, "ZCTJ");
                 PickReport(form, "JCTJ");
                 DataGridView zw = UI.Get<DataGridView>(form, "dgv_zw");
+                Assert.Equal(new object[] { "列序号", "列名称", "列统计源", "统计类型", "统计源补充" }, Shown(zw));
                 Assert.Equal(new object[] { "重车", "插入", "合计", "添加" }, Cells(zw, "PROMPT"));
                 Assert.Equal(new object[] { 1L, 2L, 4L, 5L }, Cells(zw, "XH"));
             }
@@ -155,6 +162,7 @@ namespace WH.Tests
                 UI.Call(form, "grid_bn_ml_CellClick", ml, new DataGridViewCellEventArgs(ml.Columns["TCODE"].Index, RowOf(ml, "JCTJ")));
                 DataGridView bn = UI.Get<DataGridView>(form, "grid_bn");
                 Assert.Equal(new object[] { "[3]=[1]+[2]" }, Cells(bn, "RELATION"));
+                Assert.Equal(new object[] { "报表代码", "关系描述", "错误描述" }, Shown(bn));
                 Click(form, "btn_bn_add");
                 DataTable dt = UI.Get<DataTable>(form, "dtbngx");
                 dt.Rows[1]["RELATION"] = "[1]>=0";

@@ -92,29 +92,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             dgv_ml.Columns["COLUMNSNUM"].HeaderText = "报表列数";
 
             dgv_zw.DataSource = dtzw;
-            dgv_zw.Columns["ID"].Visible = false;
-            dgv_zw.Columns["TCODE"].Visible = false;
-            dgv_zw.Columns["FSBS"].Visible = false;
-            dgv_zw.Columns["DATATYPE"].Visible = false;
-            dgv_zw.Columns["WIDTH"].Visible = false;
-            dgv_zw.Columns["PWIDTH"].Visible = false;
-            dgv_zw.Columns["PRECISION"].Visible = false;
-            dgv_zw.Columns["KIND"].HeaderText = "统计类型";
-            dgv_zw.Columns["HJFF"].Visible = false;
-            dgv_zw.Columns["FMMX"].HeaderText = "统计源补充";
-            dgv_zw.Columns["ENABLE"].Visible = false;
-            dgv_zw.Columns["XSBZ"].Visible = false;
-            dgv_zw.Columns["XGBZ"].Visible = false;
-            dgv_zw.Columns["DYBZ"].Visible = false;
-            dgv_zw.Columns["SBBZ"].Visible = false;
-            dgv_zw.Columns["PK"].Visible = false;
-            dgv_zw.Columns["ZMLM"].Visible = false;
-            dgv_zw.Columns["XH"].HeaderText = "列序号";
-            dgv_zw.Columns["PROMPT"].HeaderText = "列名称";
-            dgv_zw.Columns["SOURCE"].HeaderText = "列统计源";
-            dgv_zw.Columns["XH"].Width = 70;
-            dgv_zw.Columns["PROMPT"].Width = 70;
-            dgv_zw.Columns["SOURCE"].Width = 1000;
+            zwColumns();
 
             grid_bn_ml.AutoSizeColumnsMode = grid_bn.AutoSizeColumnsMode = grid_bj.AutoSizeColumnsMode = grid_jz.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.grid_bn_ml.DataSource = dtml;
@@ -142,11 +120,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             grid_bn_ml.Columns["COLUMNSNUM"].HeaderText = "报表列数";
 
             grid_bn.DataSource = dtbngx;
-            grid_bn.Columns["ID"].Visible = false;
-            grid_bn.Columns["TCODE"].HeaderText = "报表代码";
-            grid_bn.Columns["RELATION"].HeaderText = "关系描述";
-            grid_bn.Columns["DISTEXT"].HeaderText = "错误描述";
-            grid_bn.Columns["ZMLM"].Visible = false;
+            bnColumns();
 
             foreach (DataRow dtrow in dtml.Rows)
             {
@@ -238,15 +212,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             {
                 dgvc.SortMode = DataGridViewColumnSortMode.NotSortable ;
             }
-            foreach (DataGridViewColumn dgvc in dgv_zw.Columns)
-            {
-                dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
-            }
             foreach (DataGridViewColumn dgvc in grid_bn_ml.Columns)
-            {
-                dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
-            }
-            foreach (DataGridViewColumn dgvc in grid_bn.Columns)
             {
                 dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
@@ -255,6 +221,50 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             foreach (DataGridViewColumn dgvc in grid_jz.Columns)
+            {
+                dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        private void zwColumns()
+        {
+            dgv_zw.Columns["ID"].Visible = false;
+            dgv_zw.Columns["TCODE"].Visible = false;
+            dgv_zw.Columns["FSBS"].Visible = false;
+            dgv_zw.Columns["DATATYPE"].Visible = false;
+            dgv_zw.Columns["WIDTH"].Visible = false;
+            dgv_zw.Columns["PWIDTH"].Visible = false;
+            dgv_zw.Columns["PRECISION"].Visible = false;
+            dgv_zw.Columns["KIND"].HeaderText = "统计类型";
+            dgv_zw.Columns["HJFF"].Visible = false;
+            dgv_zw.Columns["FMMX"].HeaderText = "统计源补充";
+            dgv_zw.Columns["ENABLE"].Visible = false;
+            dgv_zw.Columns["XSBZ"].Visible = false;
+            dgv_zw.Columns["XGBZ"].Visible = false;
+            dgv_zw.Columns["DYBZ"].Visible = false;
+            dgv_zw.Columns["SBBZ"].Visible = false;
+            dgv_zw.Columns["PK"].Visible = false;
+            dgv_zw.Columns["ZMLM"].Visible = false;
+            dgv_zw.Columns["XH"].HeaderText = "列序号";
+            dgv_zw.Columns["PROMPT"].HeaderText = "列名称";
+            dgv_zw.Columns["SOURCE"].HeaderText = "列统计源";
+            dgv_zw.Columns["XH"].Width = 70;
+            dgv_zw.Columns["PROMPT"].Width = 70;
+            dgv_zw.Columns["SOURCE"].Width = 1000;
+            foreach (DataGridViewColumn dgvc in dgv_zw.Columns)
+            {
+                dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        private void bnColumns()
+        {
+            grid_bn.Columns["ID"].Visible = false;
+            grid_bn.Columns["TCODE"].HeaderText = "报表代码";
+            grid_bn.Columns["RELATION"].HeaderText = "关系描述";
+            grid_bn.Columns["DISTEXT"].HeaderText = "错误描述";
+            grid_bn.Columns["ZMLM"].Visible = false;
+            foreach (DataGridViewColumn dgvc in grid_bn.Columns)
             {
                 dgvc.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
@@ -360,6 +370,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     dtzw= ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[1];
                     total_zw_single = dtzw.Rows.Count;
                     dgv_zw.DataSource = dtzw;
+                    zwColumns(); // Mono makes the bound columns again on each rebind, dropping their settings
                     // Opens the row-header double-click insert, which needs a selected report for
                     // TCODE and PK.
                     addbz = true;
@@ -460,6 +471,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     dtbngx = ((System.Collections.Generic.List<System.Data.DataTable>)rs.Data)[2];
                     grid_bn.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                     grid_bn.DataSource = dtbngx;
+                    bnColumns(); // Mono makes the bound columns again on each rebind, dropping their settings
                     grid_bn.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 }
             }
