@@ -59,7 +59,7 @@ namespace WH.Tests
             Draw(page, "tsbCD", new Point(300, 100), new Point(350, 150), Answer("tbText", "5", "textBox1", "D"));
             Draw(page, "tsbLeft", new Point(100, 300), new Point(100, 300), Answer("tbText", "L1", "textBox1", "D"));
             Draw(page, "tsbRight", new Point(300, 300), new Point(300, 300), Answer("tbText", "R1", "textBox1", "D"));
-            Draw(page, "tsbText", new Point(405, 405), new Point(405, 405), Answer("tbText", "站名", "textBox1", "D"));
+            Draw(page, "tsbText", new Point(405, 405), new Point(405, 405), Answer("tbText", "站名", "textBox1", "D", "cbSize", "25"));
             Draw(page, "tsbCK", new Point(100, 400), new Point(300, 420), Answer("tbGD", "A1"));
             Draw(page, "tsbsx", new Point(500, 100), new Point(510, 300), Answer("tbGD", "S1"));
             Draw(page, "tsbhx", new Point(500, 100), new Point(700, 110), Answer("tbGD", ""));
@@ -81,8 +81,8 @@ namespace WH.Tests
                 Assert.Equal(new object[] { "5", "D", new Point(352, 144) }, new object[] { dc.Name, dc.Cdm, dc.endPoint });
                 Assert.Equal("L1", ((LeftGraph)s[3]).Name);
                 Assert.Equal("R1", ((RightGraph)s[4]).Name);
-                // the text lands where it was clicked, snapped to the grid
-                Assert.Equal(new object[] { "站名", new Point(400, 400) }, new object[] { ((TextGraph)s[5]).Text, s[5].startPoint });
+                // the text lands where it was clicked, snapped to the grid, in the size typed
+                Assert.Equal(new object[] { "站名", new Point(400, 400), 25 }, new object[] { ((TextGraph)s[5]).Text, s[5].startPoint, UI.Get<int>(s[5], "fontSize") });
                 Assert.Equal("A1", ((CKGraph)s[6]).Ckm);
                 // the vertical and horizontal lines keep the start's X or Y when committed
                 Assert.Equal(new object[] { "S1", new Point(496, 96), new Point(496, 304) }, new object[] { ((sxGraph)s[7]).Ckm, s[7].startPoint, s[7].endPoint });
@@ -175,6 +175,17 @@ namespace WH.Tests
                 Assert.Equal(new[] { "3G", "F" }, new[] { copy.Gdm, copy.Cdm });
                 UI.Run(() => UI.Call(draw, "tsi_Click", draw, At(100, 300)), Answer("tbText", "L2"));
                 Assert.Equal("L2", Shapes(page).OfType<LeftGraph>().Single().Name);
+
+                // the end handles of the goods-position lines move their ends; the vertical and
+                // horizontal lines stay so
+                click(200, 408);
+                drag(new Point(304, 416), new Point(400, 450));
+                click(496, 200);
+                drag(new Point(496, 96), new Point(530, 40));
+                click(600, 96);
+                drag(new Point(704, 96), new Point(800, 130));
+                Assert.Equal(new[] { new Point(400, 448), new Point(496, 32), new Point(800, 96) }, new[] { Shapes(page).OfType<CKGraph>().Single().endPoint,
+                    Shapes(page).OfType<sxGraph>().Single().startPoint, Shapes(page).OfType<hxGraph>().Single().endPoint });
             }
         }
 
@@ -262,12 +273,14 @@ namespace WH.Tests
             UI.Fresh();
             using (Form page = UI.Open("Private.AppPages_PriZCXM"))
             {
-                Draw(page, "tsbGD", new Point(100, 100), new Point(300, 100), Answer("tbGD", "4G", "tbCB", "F"));
+                // a map with no track is kept under 站调图
                 Draw(page, "tsbCD", new Point(300, 100), new Point(350, 150), Answer("tbText", "7"));
+                Assert.Equal(new[] { "导入: ", "信息: 导入成功" }, Import(page, "F"));
+                Draw(page, "tsbGD", new Point(100, 100), new Point(300, 100), Answer("tbGD", "4G", "tbCB", "F"));
                 Import(page, "F");
                 Import(page, "F");
                 Import(page, "D");
-                Assert.Equal(new[] { "ZZS0D4GC|D|4G", "ZZS0F4GC|F|4G", "ZZS4GDG|D|4G", "ZZS4GFG|F|4G" },
+                Assert.Equal(new[] { "ZZS0D4GC|D|4G", "ZZS0F4GC|F|4G", "ZZS0F站调图C|F|站调图", "ZZS4GDG|D|4G", "ZZS4GFG|F|4G" },
                     Srv.bcf.Db.Query("SELECT PK || '|' || CDM || '|' || STATE FROM pg_zcxm ORDER BY PK").Rows.Cast<DataRow>().Select(r => (string)r[0]));
             }
         }

@@ -581,6 +581,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             {
                 zcxM_Draw.objGraphSequencer.Import(aa);
             }
+            db.Dispose();
         }
 
         private void tsbOpen_Click(object sender, System.EventArgs e)

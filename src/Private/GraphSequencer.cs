@@ -155,7 +155,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// <param name="strFileName"></param>
         public void SaveFile(string strFileName)
         {
-            FileStream fileObject;
+            FileStream fileObject = null;
             try
             {
                 fileObject = new FileStream(strFileName, FileMode.Create, FileAccess.Write);
@@ -171,17 +171,19 @@ namespace Ixvonix.Client.AppPages.WH.Private
             {
                 throw new IxvonixException("存储文件失败,发生非ＩＯ异常!" + "\r\n" + ex.Message);
             }
-
-            fileObject.Close();
+            finally
+            {
+                if (fileObject != null) fileObject.Close();
+            }
         }
 
         public void OpenFile(string strFile)
         {
-            FileStream fileObject;
+            FileStream fileObject = null;
             try
             {
                 fileObject = new FileStream(strFile, FileMode.Open, FileAccess.Read);
-                IFormatter formatter = new BinaryFormatter();
+                IFormatter formatter = new BinaryFormatter { Binder = new MapBinder() };
                 this.graphList = formatter.Deserialize(fileObject) as List<DrawableSequencerObject>;
             }
             catch (IOException ioe)
@@ -192,8 +194,33 @@ namespace Ixvonix.Client.AppPages.WH.Private
             {
                 throw new IxvonixException("打开文件失败,发生非ＩＯ异常!" + "\r\n" + ex.Message);
             }
+            finally
+            {
+                if (fileObject != null) fileObject.Close();
+            }
+        }
 
-            fileObject.Close();
+        /// <summary>
+        /// 只读取图形文件中保存的类型: 图形列表、图形及其点、颜色和拖动状态; 其他类型不读取.
+        /// </summary>
+        private sealed class MapBinder : SerializationBinder
+        {
+            private static readonly Type[] types =
+            {
+                typeof(List<DrawableSequencerObject>), typeof(DrawableSequencerObject), typeof(DrawableSequencerObject[]),
+                typeof(GDGraph), typeof(DCGraph), typeof(LeftGraph), typeof(RightGraph), typeof(TextGraph),
+                typeof(CKGraph), typeof(sxGraph), typeof(hxGraph), typeof(RectangleGraph), typeof(ZCXM_DragAction),
+                typeof(System.Drawing.Point), typeof(System.Drawing.Color)
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type t in types)
+                {
+                    if (t.FullName == typeName) return t;
+                }
+                throw new SerializationException("不允许的类型: " + typeName);
+            }
         }
 
         public void Import(string lb)
@@ -219,7 +246,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
 
 
-            if (cf <= 1)
+            if (cf == 1)
             {
                 reat = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
                     lb.ToString().Trim(), gdm.ToString().Trim());

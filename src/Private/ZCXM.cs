@@ -317,9 +317,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
             else
             {
-                // An unselected switch is always drawn black; the foreColor given to the
-                // constructor is not used here.
-                context.DrawDC(this.startPoint, this.endPoint, Color.Black);//绘制道岔
+                context.DrawDC(this.startPoint, this.endPoint, this.foreColor);//绘制道岔
             }
         }
 

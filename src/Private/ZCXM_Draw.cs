@@ -87,6 +87,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             {
                 g.DrawLine(p, 0, i, width, i);
             }
+            p.Dispose();
             objGraphSequencer.Draw(new ZCXM_DrawContext(g));
 
             ZCXM_BaseGraph drawGraph = null;
@@ -327,10 +328,10 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                         {
                                             case ZCXM_DragAction.Change1:
                                                 {
-                                                    // A GDGraph is kept horizontal, so dragging its
-                                                    // start handle changes only x and copies y from the
-                                                    // end point.
-                                                    if (gChange is GDGraph)
+                                                    // A GDGraph or hxGraph is kept horizontal, so
+                                                    // dragging its start handle changes only x and copies
+                                                    // y from the end point; an sxGraph is kept vertical.
+                                                    if (gChange is GDGraph || gChange is hxGraph)
                                                     {
                                                         eX = gChange.endPoint.X;
                                                         eY = gChange.endPoint.Y;
@@ -341,7 +342,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                                     {
                                                         eX = gChange.endPoint.X;
                                                         eY = gChange.endPoint.Y;
-                                                        sX = e.X / net_dis * net_dis;
+                                                        sX = gChange is sxGraph ? eX : e.X / net_dis * net_dis;
                                                         sY = e.Y / net_dis * net_dis;
                                                     }
                                                     gChange.action = ZCXM_DragAction.Change1;
@@ -350,9 +351,9 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                                 }
                                             case ZCXM_DragAction.Change2:
                                                 {
-                                                    // Dragging a GDGraph's end handle likewise keeps the
-                                                    // end's y equal to the start's y.
-                                                    if (gChange is GDGraph)
+                                                    // Dragging a GDGraph's or hxGraph's end handle likewise
+                                                    // keeps the end's y equal to the start's y.
+                                                    if (gChange is GDGraph || gChange is hxGraph)
                                                     {
                                                         sX = gChange.startPoint.X;
                                                         sY = gChange.startPoint.Y;
@@ -363,7 +364,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                                     {
                                                         sX = gChange.startPoint.X;
                                                         sY = gChange.startPoint.Y;
-                                                        eX = e.X / net_dis * net_dis;
+                                                        eX = gChange is sxGraph ? sX : e.X / net_dis * net_dis;
                                                         eY = e.Y / net_dis * net_dis;
                                                     }
                                                     gChange.action = ZCXM_DragAction.Change2;
@@ -374,10 +375,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                         // instance starts with its own default action. Putting it
                                         // back keeps the handle drag going on later move events.
                                         ZCXM_DragAction action = gChange.action;
-                                        // Only GDGraph and DCGraph are rebuilt with the new
-                                        // points. CKGraph, sxGraph and hxGraph keep their old
-                                        // points for handle drags, and the values computed above
-                                        // are dropped.
+                                        // GDGraph and DCGraph are rebuilt with the new points;
+                                        // CKGraph, sxGraph and hxGraph take them in place.
                                         if (gChange is GDGraph)
                                         {
                                             String gdm = ((GDGraph)gChange).Gdm;
@@ -389,6 +388,12 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                             String name = ((DCGraph)gChange).Name;
                                             String cdm = ((DCGraph)gChange).Cdm;
                                             gChange = new DCGraph(new Point(sX, sY), new Point(eX, eY), gChange.foreColor, name, cdm);
+                                        }
+                                        else
+                                        {
+                                            gChange.startPoint = new Point(sX, sY);
+                                            gChange.endPoint = new Point(eX, eY);
+                                            gChange.resetRec();
                                         }
                                         gChange.action = action;
                                         gChange.selected = true;

@@ -219,7 +219,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         {
             if (!isGD)
             {
-                dr.strSize = Convert.ToInt32(cbSize.SelectedItem);
+                dr.strSize = Convert.ToInt32(cbSize.Text);
             }
 
             // Text made only of spaces is rejected. The dialog stays open with no DialogResult, so
