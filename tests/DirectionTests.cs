@@ -152,6 +152,28 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void RegionClosedByAMiddleDoubleClickAfterOnePointIsSavedAndTheMapStillOpens()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("DirectionManager.DirectionManager"))
+            {
+                PaintPanel panel = UI.Get<PaintPanel>(form, "paintPanel1");
+                UI.Call(panel, "PaintPanel_MouseDown", panel, At(300, 300));
+                UI.Run(() => UI.Call(panel, "PaintPanel_MouseDoubleClick", panel, new MouseEventArgs(MouseButtons.Middle, 2, 400, 400, 0)),
+                    f => { UI.Get<ComboBox>(f, "cb_code").Text = "003"; UI.Get<Button>(f, "btn_ok").PerformClick(); return true; });
+                Save(panel);
+            }
+            Assert.Equal(new[] { "" }, Rows("SELECT ACCO_POLYGON FROM dp_fxpz WHERE FXH = '003'"));
+            using (Form form = UI.Open("DirectionManager.DirectionManager"))
+            {
+                PaintPanel panel = UI.Get<PaintPanel>(form, "paintPanel1");
+                Assert.Single(panel.PolygonPoint);
+                using (Bitmap bmp = new Bitmap(300, 300))
+                    panel.DrawToBitmap(bmp, new Rectangle(0, 0, 300, 300));
+            }
+        }
+
+        [Fact]
         public void OnlyStationsInsideTheOutlineGetADirectionRow()
         {
             UI.Fresh();

@@ -10,6 +10,11 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The region brushes, also those added on the panel, are released with the form.
+                foreach (System.Drawing.SolidBrush brush in polyBrush) brush.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -45,7 +45,9 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                 Color drawColor = Color.FromArgb(100, Convert.ToInt32(dr["color_r"]), Convert.ToInt32(dr["color_g"]), Convert.ToInt32(dr["color_b"]));
                 // ACCO_POLYGON holds points split by ':' with X and Y split by ','; "10,20:30,40"
                 // gives (10,20) and (30,40). A point without a comma or with a non-number throws.
-                polygon = dr["ACCO_POLYGON"].ToString().Split(b);
+                // An empty field (a region saved from one point) has no outline and is not drawn.
+                polygon = dr["ACCO_POLYGON"].ToString().Split(b, StringSplitOptions.RemoveEmptyEntries);
+                if (polygon.Length == 0) continue;
                 SolidBrush Brush = new SolidBrush(drawColor);
                 for (int i = 0; i < polygon.Length; i++)
                 {

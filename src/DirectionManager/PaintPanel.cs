@@ -71,6 +71,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                 // 200) when the panel is not scrolled.
                 g.DrawImage(e1, accoX * 4 + scoreSize.Width, accoY * 4 - 600 + scoreSize.Height, 8, 8);
                 g.DrawString(acco_name[0], font, strbrush, new PointF(accoX * 4 + 10 + scoreSize.Width, accoY * 4 - 600 + scoreSize.Height));
+                e1.Dispose();   //a new bitmap on every read of the resource
             }
             ;
 
@@ -113,6 +114,10 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             }
 
             #endregion 
+            pen.Dispose();
+            brush.Dispose();
+            strbrush.Dispose();
+            font.Dispose();
         }
 
         /// <summary>
@@ -145,13 +150,15 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             scoreSize = new Size(this.AutoScrollPosition);
 
             ColConfig colorDlg = new ColConfig(this);//属性窗口
-            colorDlg.Location = new Point(e.X + scoreSize.Width, e.Y + scoreSize.Height);
+            colorDlg.StartPosition = FormStartPosition.Manual;  //Location only applies with a manual start position
+            colorDlg.Location = this.PointToScreen(e.Location);
             colorDlg.ShowDialog();
             // The direction code, name and colour come from the dialog after it closes, and they
             // apply to the region being closed here.
             diCode = colorDlg.DirectionCode;//方向代码
             diName = colorDlg.DirectionName;//方向名称
             myCol = colorDlg.DirectionCol;
+            colorDlg.Dispose();
 
             // The current outline list is handed to PolygonPoint as is, and LinePoint gets a new
             // list afterwards. Clearing LinePoint in place instead would empty the stored region
