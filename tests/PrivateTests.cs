@@ -56,6 +56,7 @@ namespace WH.Tests
                 ClickRow(form, 1);
                 Assert.Equal("出发场", UI.Get<TextBox>(form, "textBox_CMC").Text);
                 Press(form, "BTN_CML_Del");
+                Assert.False(UI.Get<Button>(form, "BTN_CML_Change").Enabled);
                 ClickRow(form, 0);
                 UI.Get<TextBox>(form, "textBox_CDM").Text = "B";
                 UI.Get<TextBox>(form, "textBox_CMC").Text = "编组场";
@@ -73,6 +74,15 @@ namespace WH.Tests
             }
             Assert.Equal(new[] { "ZZS.3|B|编组一场|编组|1" },
                 Column("SELECT PK || '|' || CDM || '|' || CMC || '|' || CLX || '|' || DXBZ FROM pg_cdml WHERE ZMLM = 'ZZS'"));
+            using (Form form = UI.Open("Private.AppPages_PriGDML"))
+            {
+                UI.Get<TextBox>(form, "textBox_CDM").Text = "C";
+                Press(form, "BTN_CML_Add");
+                UI.Get<TextBox>(form, "textBox_CDM").Text = "E";
+                Press(form, "BTN_CML_Add");
+                UI.Run(() => Press(form, "BTN_Submit"));
+            }
+            Assert.Equal(new[] { "ZZS.2|C", "ZZS.3|B", "ZZS.4|E" }, Column("SELECT PK || '|' || CDM FROM pg_cdml WHERE ZMLM = 'ZZS' ORDER BY PK"));
         }
 
         [Fact]
@@ -107,6 +117,19 @@ namespace WH.Tests
                 Column("SELECT GDM || '|' || GDMC || '|' || DXBZ FROM pg_gdml WHERE ZMLM = 'ZZS' ORDER BY GDM"));
             using (Form form = UI.Open("User.AppPages_GWZYGD"))
                 Assert.Contains("5G", UI.Get<CheckedListBox>(form, "clbGD").Items.Cast<object>().Select(o => o.ToString()));
+            using (Form form = UI.Open("Private.AppPages_PriGDML"))
+            {
+                UI.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                UI.Get<TextBox>(form, "textBox_GDM").Text = "6G";
+                Assert.Equal(new[] { "提示: 有效换长和容车数须为数字" }, UI.Run(() => Press(form, "BTN_GDML_Add")));
+                UI.Get<TextBox>(form, "textBox_HC").Text = "50";
+                UI.Get<TextBox>(form, "textBox_RCS").Text = "42";
+                Press(form, "BTN_GDML_Add");
+                UI.Get<TextBox>(form, "textBox_GDM").Text = "7G";
+                Press(form, "BTN_GDML_Add");
+                UI.Run(() => Press(form, "BTN_Submit"));
+            }
+            Assert.Equal(new[] { "2G", "3G", "5G", "6G", "7G" }, Column("SELECT GDM FROM pg_gdml WHERE ZMLM = 'ZZS' ORDER BY GDM"));
         }
 
         [Fact]
@@ -203,12 +226,18 @@ namespace WH.Tests
         public void ReceiversFollowThePostAndTypeSelected()
         {
             UI.Fresh();
+            Srv.bcf.Db.Execute("INSERT INTO xt_gw VALUES ('ZZS.站调', 'ZZS', '站调')");
             using (MsgPage page = new MsgPage("车站项目组"))
             {
                 Assert.Equal(new[] { "调度员" }, Texts(page.Receivers));
                 Select(page.Posts, "值班员");
                 Assert.Equal(new[] { "车站项目组" }, Texts(page.Receivers));
                 Assert.Equal("值班员 - 交班报告 - 接受者", UI.Get<GroupBox>(page.Form, "gbReciever").Text);
+                Select(page.Posts, "站调");
+                UI.Call(page.Form, "cmsReceiver_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.Empty(Texts(page.Receivers));
+                Assert.Equal("接收者", UI.Get<GroupBox>(page.Form, "gbReciever").Text);
+                Assert.False(UI.Get<ToolStripMenuItem>(page.Form, "tsmiNewRec").Enabled);
                 Select(page.Posts, "调度员");
                 Assert.Equal(new[] { "值班员", "车站项目组(抄送)" }, Texts(page.Receivers));
                 Select(page.Types, "股道占用");

@@ -176,6 +176,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 dr = lvi.Tag as DataRow;
                 var d = new DJWH( this);
                 d.ShowDialog();
+                d.Dispose();
             }
             catch (Exception exp)
             {
@@ -219,6 +220,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             {
                 MessageBox.Show(exp.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            d.Dispose();
         }
 
 

@@ -36,7 +36,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
         }
         /// <summary>
         /// Change and Delete start disabled because they act on the row recorded by a grid click.
-        /// They are enabled only after a row on the matching tab has been clicked.
+        /// They are enabled only after a row on the matching tab has been clicked, and disabled
+        /// again when that row is deleted.
         /// </summary>
         private void Initia_Page()
         {
@@ -55,7 +56,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
             foreach (string j in col_CMC)
             {
-                this.comboBox_CB.Text = this.comboBox_CB.Items.Add(j).ToString();
+                this.comboBox_CB.Items.Add(j);
+                this.comboBox_CB.Text = j;
 
             }
             
@@ -187,10 +189,12 @@ namespace Ixvonix.Client.AppPages.WH.Private
         //添加
         private void BTN_CML_Add_Click(object sender, EventArgs e)
         {
-            // The new key is the station code, a dot and the row count plus one. For example, with
-            // 3 rows in the table the new key ends in ".4". Rows.Count also includes rows marked
-            // deleted but not yet submitted.
-            string id = System.Convert.ToString((Railfield.Rows.Count + 1));
+            // The new key is the station code, a dot and the row count plus one, or the next number
+            // that no row holds. Rows.Count also includes rows marked deleted but not yet
+            // submitted; keys deleted and submitted earlier leave gaps that the count can hit.
+            int n = Railfield.Rows.Count + 1;
+            while (Railfield.Select("PK = '" + Srv.OnlineUser.StationCode + "." + n + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted).Length > 0) n++;
+            string id = System.Convert.ToString(n);
             DataRow newRow = Railfield.NewRow();
             newRow["PK"] = Srv.OnlineUser.StationCode + "." + id;
             newRow["ZMLM"] = Srv.OnlineUser.StationCode;
@@ -229,6 +233,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // session is removed from the table at once instead.
             Grid.CurrentCell = null;//Mono leaves the current cell on a deleted last row and fails on the next click
             Railfield.Rows[rowcmlid].Delete();
+            this.BTN_CML_Change.Enabled = false;
+            this.BTN_CML_Del.Enabled = false;
             Grid.Refresh();
         }
         //修改
@@ -252,6 +258,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // on the track tab.
             Grid.CurrentCell = null;//Mono leaves the current cell on a deleted last row and fails on the next click
             Railway.Rows[rowgdmlid].Delete();
+            this.BTN_GDML_Change.Enabled = false;
+            this.BTN_GDML_Del.Enabled = false;
             Grid.Refresh();
         }
         //修改
@@ -272,9 +280,17 @@ namespace Ixvonix.Client.AppPages.WH.Private
         }
         private void BTN_GDML_Add_Click(object sender, EventArgs e)
         {
+            double hc, rcs;
+            if (!double.TryParse(this.textBox_HC.Text, out hc) || !double.TryParse(this.textBox_RCS.Text, out rcs))
+            {
+                MessageBox.Show("有效换长和容车数须为数字", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // The track key is built the same way as the yard key, from the track table's own row
             // count.
-            string id = System.Convert.ToString((Railway.Rows.Count + 1));
+            int n = Railway.Rows.Count + 1;
+            while (Railway.Select("PK = '" + Srv.OnlineUser.StationCode + "." + n + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted).Length > 0) n++;
+            string id = System.Convert.ToString(n);
             DataRow newRow = Railway.NewRow();
             newRow["PK"] = Srv.OnlineUser.StationCode + "." + id;
             newRow["ZMLM"] = Srv.OnlineUser.StationCode;
@@ -287,8 +303,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             newRow["JCFX"] = this.comboBox_JCFX.Text;
             newRow["FSBZ"] = this.comboBox_FSBZ.Text;
             newRow["JLBJ"] = this.comboBox_JLBJ.Text;
-            newRow["HC"] = System.Convert.ToDouble(this.textBox_HC.Text);
-            newRow["RCS"] = System.Convert.ToDouble(this.textBox_RCS.Text);
+            newRow["HC"] = hc;
+            newRow["RCS"] = rcs;
             Railway.Rows.Add(newRow);
             Grid.Refresh();
         }

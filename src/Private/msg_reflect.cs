@@ -100,6 +100,13 @@ namespace Ixvonix.Client.AppPages.WH.Private
                     // It ignores sender, so passing the item instead of the list is harmless.
                     lvMsgType_SelectedIndexChanged(this.lvMsgType.Items[0], new EventArgs());
                 }
+                else
+                {
+                    // With no type to select, the receiver pane must not keep the previous post's type.
+                    this.lvReciever.Items.Clear();
+                    this.lvReciever.Tag = null;
+                    this.gbReciever.Text = "接收者";
+                }
                 this.gbMsg.Text = lvi.Text + " - 消息类型";
                 this.lvMsgType.EndUpdate();
             }
@@ -154,8 +161,10 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 {
                     MessageBox.Show("删除成功!", "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.lvMsgType.BeginUpdate();
-                    // Only the list item is removed. The cached DataTable keeps its row.
+                    // The cached row goes too, so the type does not come back when its post is
+                    // selected again.
                     this.lvMsgType.Items.RemoveAt(index);
+                    row.Delete();
                     this.lvMsgType.EndUpdate();
                 }
                 else
@@ -208,7 +217,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
             else
             {
-                this.tsmiNewRec.Enabled = true;
+                // A receiver is made under the type kept in Tag, so New needs one.
+                this.tsmiNewRec.Enabled = this.lvReciever.Tag != null;
                 this.tsmiModifyRec.Enabled = false;
                 this.tsmiDelRec.Enabled = false;
             }
@@ -243,8 +253,9 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 {
                     MessageBox.Show("删除成功!", "成功", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.lvReciever.BeginUpdate();
-                    // As with types, the cached mapping table keeps the deleted row.
+                    // As with types, the cached mapping row goes too.
                     this.lvReciever.Items.RemoveAt(index);
+                    row.Delete();
                     this.lvReciever.EndUpdate();
                 }
                 else
