@@ -611,7 +611,9 @@ namespace Ixvonix.Client.AppPages.WH
 				DataTable dtDel=((DataTable)DBGrid1.DataSource).GetChanges(DataRowState.Deleted);//删除
 				rs=Ixvonix.Client.PresentationService.Srv.bcf.Find("ZMzdwh",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"not_tj_czzd",dtUpdate,dtIns,dtDel);
 			}
-			// If no branch matched, rs is the empty Result created above.
+			// If no branch matched, rs is the empty Result created above. Saved changes are
+			// accepted, so a later save sends only what changed since.
+			if(rs.Status) ((DataTable)DBGrid1.DataSource).AcceptChanges();
 			MessageBox.Show(rs.Text.ToString(),"提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
@@ -812,10 +814,12 @@ namespace Ixvonix.Client.AppPages.WH
 
 		/// <summary>
 		/// The designer starts the form minimized; it becomes normal here, once loading is done.
+		/// The empty grid's sizes are the zoom baseline until a dictionary is loaded.
 		/// </summary>
 		private void Czzdwh_Load(object sender, System.EventArgs e)
 		{
 			this.WindowState=FormWindowState.Normal;
+			this.dbgrid_init_Load();
 		}
 		/// <summary>
 		/// Records the grid's current row height, record-selector width, font size and column

@@ -252,6 +252,8 @@ namespace WH.Tests
             Srv.bcf.Db.Execute("UPDATE pg_zm SET ZM = ZM || '站货运车场一场'");
             using (Form form = UI.Open("Czzdwh"))
             {
+                Button(form, "放大");
+                Assert.Equal(17, Grid(form).RowHeight);
                 Menu(form, "收发货人");
                 Button(form, "放大");
                 foreach (string item in new[] { "品名字典", "站名方向", "不统计字典", "车种字典", "车流方向", "站名字典" })
@@ -266,7 +268,7 @@ namespace WH.Tests
         }
 
         [Fact]
-        public void FindAppliesDeletesThenChangesThenAdditionsByTheOriginalKeyAndAgainOnResave()
+        public void FindAppliesDeletesThenChangesThenAdditionsByTheOriginalKeyOnceAndASavedChangeCanBeDeleted()
         {
             UI.Fresh();
             using (Form form = UI.Open("Czzdwh"))
@@ -281,6 +283,10 @@ namespace WH.Tests
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
                 Assert.Equal(new[] { "01|H|哈尔滨铁路局|哈", "10|G|广州铁路集团|广", "11||新成都局|" }, Rows("SELECT * FROM pg_jm ORDER BY ljdm"));
+                Go(form, 1);
+                Button(form, "删除", Yes);
+                Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
+                Assert.Equal(new[] { "01", "11" }, Rows("SELECT ljdm FROM pg_jm ORDER BY ljdm"));
             }
         }
 
