@@ -53,6 +53,26 @@ namespace WH.Tests
         }
 
         [Fact]
+        public void ALinkSavedThenUncheckedAndSavedAgainIsRemovedAndWithNoPostNoBoxCanBeTicked()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("User.AppPages_GWZYGD"))
+            {
+                ListView lvGW = UI.Get<ListView>(form, "lvGW");
+                CheckedListBox clbGD = UI.Get<CheckedListBox>(form, "clbGD");
+                lvGW.Items.Cast<ListViewItem>().First(i => i.Text == "值班员").Selected = true;
+                foreach (bool check in new[] { true, false })
+                {
+                    clbGD.SetItemChecked(clbGD.Items.IndexOf("3G"), check);
+                    UI.Run(() => UI.Get<Button>(form, "btnSave").PerformClick());
+                }
+                Assert.Equal(0, Links("值班员", "3G"));
+                lvGW.SelectedItems.Clear();
+                Assert.False(clbGD.Enabled);
+            }
+        }
+
+        [Fact]
         public void SaveHelperAppliesRowStatesByOriginalKeyAndToleratesResentChanges()
         {
             UI.Fresh();

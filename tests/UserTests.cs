@@ -260,6 +260,32 @@ namespace WH.Tests
             }
         }
 
+        [Fact]
+        public void AUserKeepsATeamOutsideTheListAndAUserSavedThenDeletedIsGoneAfterTheNextSave()
+        {
+            UI.Fresh();
+            Srv.bcf.Db.Execute("UPDATE xt_yh SET KS = '丙班' WHERE DM = 'zb01'");
+            using (Form form = UI.Open("User.AppPages_UserConfForm"))
+            {
+                ListView lvUsers = UI.Get<ListView>(form, "lvUsers");
+                UI.Run(() => UI.Call(form, "miNewUser_Click", null, E), Answer("User", Fill("u1", "王伟", "10.0.0.1", "10.0.0.2", "车站项目组", "甲班")));
+                Ok(() => Click(form, "btnSave"));
+                Select(lvUsers, "王伟");
+                Ok(() => UI.Call(form, "miDeleteUser_Click", null, E));
+                Select(UI.Get<ListView>(form, "lvGroups"), "值班员");
+                lvUsers.Items[0].Selected = true;
+                var seen = UI.Run(() => UI.Call(form, "miModifyUser_Click", null, E), Answer("User", f =>
+                {
+                    UI.Get<TextBox>(f, "tbPassWord").Text = "pw";
+                    try { Click(f, "btnOK"); } finally { f.Close(); }
+                }));
+                Assert.Equal(new[] { "修改用户: ", "确认修改: 确定修改用户[李强]?" }, seen);
+                Ok(() => Click(form, "btnSave"));
+            }
+            Assert.Equal(new[] { "ZZS.admin||甲班", "ZZS.dd01||甲班", "ZZS.zb01|pw|丙班" }, Column("SELECT PK || '|' || KL || '|' || KS FROM xt_yh ORDER BY PK"));
+            Assert.Equal(3, Column("SELECT PK FROM xt_yhip").Length);
+        }
+
         private static void NewPage(Form form, string id, string name)
         {
             UI.Call(form, "miNewFP_Click", null, E);
@@ -391,6 +417,38 @@ namespace WH.Tests
                 Assert.Equal("1000", offered(tv.Nodes[0]));
                 Assert.Equal("*", ((DataRow)tv.Nodes[0].Nodes[1].Tag)["FCD"]);
             }
+        }
+
+        [Fact]
+        public void AfterEachTreeRebuildOkMakesOrChangesTheRightItemAndASavedItemDeletedLaterIsRemoved()
+        {
+            UI.Fresh();
+            using (Form form = UI.Open("User.AppPages_MenuConfForm"))
+            {
+                Select(UI.Get<ListView>(form, "lvGroups"), "调度员");
+                TreeView tv = UI.Get<TreeView>(form, "tvMenus");
+                Action<string, string> ok = (id, name) =>
+                {
+                    UI.Get<TextBox>(form, "tbMenuSX").Text = id;
+                    UI.Get<TextBox>(form, "tbMenuID").Text = id;
+                    UI.Get<TextBox>(form, "tbMenuName").Text = name;
+                    Ok(() => Click(form, "btnMenuOK"));
+                };
+                tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                NewMenu(form, tv.Nodes[0], "miNewMenu_Click", "2", "2", "工具", 0);
+                ok("3", "杂项");
+                Ok(() => Click(form, "btnSave"));
+                tv.SelectedNode = tv.Nodes[0].Nodes[2];
+                Ok(() => UI.Call(form, "miDeleteMenu_Click", null, E));
+                ok("4", "帮助");
+                tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                ok("2", "工具箱");
+                ok("2", "工具集");
+                Assert.Equal("调度员(方向(方向显示),工具集,帮助,方向显示)", Tree(tv.Nodes));
+                Ok(() => Click(form, "btnSave"));
+            }
+            Assert.Equal(new[] { "0|*|方向显示", "1|ROOT|方向", "11|1|方向显示", "2|ROOT|工具集", "4|ROOT|帮助" },
+                Column("SELECT CDID || '|' || FCD || '|' || ZCDMX FROM xt_gwcdpz WHERE GWM = '调度员' ORDER BY CDID"));
         }
 
         [Fact]

@@ -68,6 +68,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             {
                 clbGD.SetItemCheckState(i, CheckState.Unchecked);
             }
+            clbGD.Enabled = lvGW.SelectedItems.Count > 0;
             if (lvGW.SelectedItems.Count > 0)
             {
                 this.gwm = lvGW.SelectedItems[0].Text;
@@ -100,10 +101,11 @@ namespace Ixvonix.Client.AppPages.WH.User
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Only added and deleted link rows are sent; GetChanges returns null when nothing
-            // changed since the table was loaded.
+            // changed since the last successful save.
             Result rt = Srv.bcf.Save("gwzygdMgr", Srv.OnlineUser.StationCode, "", new object[] { dtZYGD.GetChanges() });
             if (rt.Status)
             {
+                dtZYGD.AcceptChanges();
                 MessageBox.Show("更新数据成功", "成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
@@ -141,8 +143,8 @@ namespace Ixvonix.Client.AppPages.WH.User
                 {
                     foreach (DataRow dr1 in drs)
                     {
-                        // Delete marks loaded rows as deleted so the save sends them; rows added
-                        // since loading are removed at once.
+                        // Delete marks saved rows as deleted so the save sends them; rows added
+                        // since the last save are removed at once.
                         dr1.Delete();
                     }
                 }

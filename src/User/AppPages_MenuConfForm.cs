@@ -105,6 +105,8 @@ namespace Ixvonix.Client.AppPages.WH.User
         private void InitTreeNode(TreeNodeCollection Nds, string parentId)
         {
             Nds.Clear();
+            // Mono's Clear leaves a removed child node selected: clear the selection as .NET does.
+            tvMenus.SelectedNode = null;
             msView.Items.Clear();
             TreeNode tn = new TreeNode();
             tn.Text = parentId;
@@ -333,7 +335,8 @@ namespace Ixvonix.Client.AppPages.WH.User
         private void btnMenuOK_Click(object sender, EventArgs e)
         {
             // A null Tag on tbMenuID means create mode. It is set by "new", "create default page",
-            // or after a creation. Selecting a tree node sets the Tag and locks the id field.
+            // or after a creation or a delete. Selecting a tree node sets the Tag and locks the
+            // id field.
             if (tbMenuID.Tag == null)
             {
                 if (MessageBox.Show("是否确定新建菜单项[" + tbMenuName.Text.Trim() + "]?", "警告",
@@ -347,7 +350,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                         //nothing to do
                         fcd = "*";
                     }
-                    else if (tvMenus.SelectedNode.Text == gwm)//new
+                    else if (tvMenus.SelectedNode == null || tvMenus.SelectedNode.Text == gwm)//new
                     {
                         fcd = "ROOT";
                     }
@@ -404,7 +407,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             }
             else
             {
-                if (MessageBox.Show("是否确定修改菜单项[" + tvMenus.SelectedNode.Text + "]?", "警告",
+                if (MessageBox.Show("是否确定修改菜单项[" + ((DataRow)tbMenuID.Tag)["ZCDMX"] + "]?", "警告",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     DataRow dr = (DataRow)tbMenuID.Tag;
@@ -537,7 +540,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 // cbFP.Tag keeps page ids in the same order as the captions after the placeholder.
                 // A match at list position i therefore selects combo index i+1. With no match, or
                 // an empty DYCD, selID stays 0 and the placeholder is shown.
-                List<string> l = (List<string>)cbFP.Tag;
+                List<string> l = (List<string>)cbFP.Tag ?? new List<string>();
                 for (int i = 0; i < l.Count; i++)
                 {
                     if (l[i] == dr["DYCD"].ToString())
@@ -553,6 +556,11 @@ namespace Ixvonix.Client.AppPages.WH.User
                 // takes the node's own parent marker. A "*" here keeps a new item on the
                 // default-entry path.
                 fcd = dr["FCD"].ToString();
+            }
+            else
+            {
+                // The top node: a new item made from it is a top-level menu, not a default entry.
+                fcd = "";
             }
         }
 
@@ -586,6 +594,8 @@ namespace Ixvonix.Client.AppPages.WH.User
                 tvMenus.ExpandAll();
                 isChanged = true;
 
+                tbMenuID.Enabled = true;
+                tbMenuID.Tag = null;
                 tbMenuID.Text = "";
                 tbMenuSX.Text = "";
                 tbMenuName.Text = "";
@@ -614,8 +624,8 @@ namespace Ixvonix.Client.AppPages.WH.User
         }
 
         /// <summary>
-        /// The tables are sent with their row states, and isChanged is cleared whatever the server
-        /// replies.
+        /// The tables are sent with their row states, and their changes are accepted once the server
+        /// has taken them. isChanged is cleared whatever the server replies.
         /// </summary>
         private void Save()
         {
@@ -624,6 +634,11 @@ namespace Ixvonix.Client.AppPages.WH.User
             dts[1] = dtCDXDY;
 
             Result res = Srv.bcf.Save("MenuMgr", Srv.OnlineUser.StationCode, "", dts);
+            if (res.Status)
+            {
+                dtGWCDPZ.AcceptChanges();
+                dtCDXDY.AcceptChanges();
+            }
             MessageBox.Show(res.Text, "更新数据", MessageBoxButtons.OK, MessageBoxIcon.Information);
             isChanged = false;
         }

@@ -378,13 +378,19 @@ namespace Ixvonix.Client.AppPages.WH.User
         /// </summary>
         private void Save()
         {
-            // All three tables go to the server with their row states intact, since nothing here
-            // accepts changes. The order matches the one received on load.
+            // All three tables go to the server with their row states, and the changes are accepted
+            // once the server has taken them. The order matches the one received on load.
             DataTable[] dtArray = new DataTable[3];
             dtArray[0] = dtGroups;
             dtArray[1] = dtUsers;
             dtArray[2] = dtUserIP;
             Result result = Srv.bcf.Save("UserMgr", Srv.OnlineUser.StationCode, "", dtArray);
+            if (result.Status)
+            {
+                dtGroups.AcceptChanges();
+                dtUsers.AcceptChanges();
+                dtUserIP.AcceptChanges();
+            }
             MessageBox.Show(result.Text, "更新数据", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             changed = false;
         }

@@ -50,8 +50,8 @@ namespace Ixvonix.Client.AppPages.WH.User
             {
                 this.Text = "修改用户";
                 tbUser.Enabled = false;
-                cbTeam.SelectedIndex = cbTeam.Items.IndexOf(frame.drr[0]["KS"].ToString());
-                cbGroup.SelectedIndex = cbGroup.Items.IndexOf(frame.drr[0]["GWM"].ToString());
+                cbTeam.Text = frame.drr[0]["KS"].ToString();
+                cbGroup.Text = frame.drr[0]["GWM"].ToString();
             }
             tbUser.Focus();
         }
@@ -94,7 +94,7 @@ namespace Ixvonix.Client.AppPages.WH.User
             }
             string sIPE = tbIPE1.Text + "." + tbIPE2.Text + "." + tbIPE3.Text + "." + tbIPE4.Text;
 
-            if (frame.drr[0]["DM"].ToString() != tbUser.Text.Trim() || frame.drr[0]["XM"].ToString() != tbUserName.Text.Trim() || frame.drr[0]["KL"].ToString() != tbPassWord.Text.Trim() || frame.drr[1]["IPSTART"].ToString() != sIPS || frame.drr[1]["IPEND"].ToString() != sIPE || frame.drr[0]["KS"].ToString() != cbTeam.SelectedItem.ToString() || frame.drr[0]["GWM"].ToString() != cbGroup.SelectedItem.ToString())
+            if (frame.drr[0]["DM"].ToString() != tbUser.Text.Trim() || frame.drr[0]["XM"].ToString() != tbUserName.Text.Trim() || frame.drr[0]["KL"].ToString() != tbPassWord.Text.Trim() || frame.drr[1]["IPSTART"].ToString() != sIPS || frame.drr[1]["IPEND"].ToString() != sIPE || frame.drr[0]["KS"].ToString() != cbTeam.Text || frame.drr[0]["GWM"].ToString() != cbGroup.Text)
             {
                 _m = true;
                 if (frame.drr[0]["DM"].ToString() == null || frame.drr[0]["DM"].ToString() == "")
@@ -118,10 +118,10 @@ namespace Ixvonix.Client.AppPages.WH.User
                     frame.drr[0]["ZMLM"] = Srv.OnlineUser.StationCode;
                     frame.drr[0]["DM"] = tbUser.Text.Trim();
                     frame.drr[0]["XM"] = tbUserName.Text.Trim();
-                    frame.drr[0]["KS"] = cbTeam.SelectedItem.ToString();
-                    frame.drr[0]["GWM"] = cbGroup.SelectedItem.ToString();
+                    frame.drr[0]["KS"] = cbTeam.Text;
+                    frame.drr[0]["GWM"] = cbGroup.Text;
                     frame.drr[0]["KL"] = tbPassWord.Text.Trim();
-                    frame.drr[0]["ZYCK"] = cbGroup.SelectedItem.ToString();
+                    frame.drr[0]["ZYCK"] = cbGroup.Text;
 
                     frame.drr[1]["PK"] = Srv.OnlineUser.StationCode + "." + tbUser.Text.Trim();
                     frame.drr[1]["IPSTART"] = sIPS;
