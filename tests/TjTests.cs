@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Ixvonix.Client.PresentationService;
@@ -52,10 +53,13 @@ namespace WH.Tests
             Assert.Equal(expected, UI.Run(() => UI.Get<Button>(form, button).PerformClick()));
         }
 
+        /// <summary>Double-clicks a row header of 报表正文 as the mouse does.</summary>
         private static void DoubleClickRowHeader(Form form, int row)
         {
-            UI.Call(form, "dgv_zw_RowHeaderMouseDoubleClick", UI.Get<DataGridView>(form, "dgv_zw"),
-                new DataGridViewCellMouseEventArgs(-1, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+            DataGridView zw = UI.Get<DataGridView>(form, "dgv_zw");
+            System.Drawing.Rectangle header = zw.GetCellDisplayRectangle(-1, row, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(zw, new object[] { new MouseEventArgs(MouseButtons.Left, 2, header.X + 5, header.Y + 5, 0) });
         }
 
         private static void ShiftDelete(Form form, int row)
@@ -184,6 +188,8 @@ namespace WH.Tests
             using (Form form = Open(2))
             {
                 Click(form, "btn_bj_add", "提示:: 请选择对应报表1,报表2");
+                UI.Call(form, "grid_bj_CellClick", UI.Get<DataGridView>(form, "grid_bj"), new DataGridViewCellEventArgs(1, 0));
+                Click(form, "btn_bj_del");
                 UI.Get<ComboBox>(form, "cb_bj1").SelectedItem = "JCTJ";
                 UI.Get<ComboBox>(form, "cb_bj2").SelectedItem = "ZCTJ";
                 Click(form, "btn_bj_add");
@@ -191,8 +197,6 @@ namespace WH.Tests
                 bj.Rows[1]["BDS1"] = "[1]";
                 bj.Rows[1]["BJF"] = ">=";
                 bj.Rows[1]["BDS2"] = "[2]";
-                UI.Call(form, "grid_bj_CellClick", UI.Get<DataGridView>(form, "grid_bj"), new DataGridViewCellEventArgs(1, 0));
-                Click(form, "btn_bj_del");
                 Click(form, "btn_bj_submit", "提示: 保存成功");
 
                 UI.Get<TabControl>(form, "tabControl1").SelectedIndex = 3;
@@ -215,6 +219,25 @@ namespace WH.Tests
             using (Form form = Open(2))
             {
                 Assert.Equal(new object[] { "JCTJ" }, Cells(UI.Get<DataGridView>(form, "grid_bj"), "BB1"));
+                Assert.Equal(new object[] { "XCTJ" }, Cells(UI.Get<DataGridView>(form, "grid_jz"), "TCODE"));
+            }
+        }
+
+        [Fact]
+        public void FirstRulesAreAddedToEmptyRuleTables()
+        {
+            UI.Fresh();
+            Srv.bcf.Db.Execute("DELETE FROM tj_bjgx");
+            Srv.bcf.Db.Execute("DELETE FROM tj_jzgx");
+            using (Form form = Open(2))
+            {
+                UI.Get<ComboBox>(form, "cb_bj1").SelectedItem = "JCTJ";
+                UI.Get<ComboBox>(form, "cb_bj2").SelectedItem = "ZCTJ";
+                Click(form, "btn_bj_add");
+                Assert.Equal(new object[] { "JCTJ" }, Cells(UI.Get<DataGridView>(form, "grid_bj"), "BB1"));
+                UI.Get<TabControl>(form, "tabControl1").SelectedIndex = 3;
+                UI.Get<ComboBox>(form, "cb_jz").SelectedItem = "XCTJ";
+                Click(form, "btn_jz_add");
                 Assert.Equal(new object[] { "XCTJ" }, Cells(UI.Get<DataGridView>(form, "grid_jz"), "TCODE"));
             }
         }
@@ -252,7 +275,10 @@ namespace WH.Tests
                     boxes.Select(b => UI.Get<Control>(form, b).Text));
                 Click(form, "btn_rerule");
                 Assert.All(boxes, b => Assert.Equal("", UI.Get<Control>(form, b).Text));
+                UI.Get<TextBox>(form, "tb_filenamerule").Text = "NEW[MM][DD]";
+                Click(form, "btn_rulesave", "提示: 保存成功");
             }
+            Assert.Equal(new object[] { "NEW[MM][DD]||" }, Column("SELECT FILERULE || '|' || SINGLEDIVISION || '|' || ENDSIGN FROM tj_sbpz WHERE ZMLM = 'ZZS'"));
         }
 
         [Fact]
@@ -383,6 +409,7 @@ namespace WH.Tests
             UI.Fresh();
             using (Form form = Open(4))
             {
+                PickReport(form, "JCTJ");
                 UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点现在车报表";
                 UI.Get<ComboBox>(form, "_Ctrl_cBox").SelectedItem = "18点装车报表";
                 Assert.Empty(UI.Get<ListBox>(form, "_Ctrl_lBox").Items);
@@ -441,6 +468,15 @@ namespace WH.Tests
             }
             Assert.Equal(new object[] { "首列|1", "重车|2", "空车|3" },
                 Column("SELECT PROMPT || '|' || XH FROM tj_bbzw WHERE TCODE = 'JCTJ' ORDER BY XH"));
+            using (Form form = Open(0))
+            {
+                PickReport(form, "JCTJ");
+                ShiftDelete(form, 0);
+                DoubleClickRowHeader(form, 1);
+                DataGridView zw = UI.Get<DataGridView>(form, "dgv_zw");
+                Assert.Equal(new object[] { "重车", DBNull.Value, "空车" }, Cells(zw, "PROMPT"));
+                Assert.Equal(new object[] { 2L, 3L, 4L }, Cells(zw, "XH"));
+            }
         }
     }
 }

@@ -93,6 +93,14 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
 
             dgv_zw.DataSource = dtzw;
             zwColumns();
+            // Mono's DataGridView raises no RowHeaderMouseDoubleClick: a double-click that hits a row header stands in.
+            if (Type.GetType("Mono.Runtime") != null)
+                dgv_zw.MouseDoubleClick += delegate(object sender, MouseEventArgs me)
+                {
+                    DataGridView.HitTestInfo hit = dgv_zw.HitTest(me.X, me.Y);
+                    if (hit.Type == DataGridViewHitTestType.RowHeader)
+                        dgv_zw_RowHeaderMouseDoubleClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, me.X, me.Y, me));
+                };
 
             grid_bn_ml.AutoSizeColumnsMode = grid_bn.AutoSizeColumnsMode = grid_bj.AutoSizeColumnsMode = grid_jz.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.grid_bn_ml.DataSource = dtml;
@@ -497,15 +505,15 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     total_bj++;
                     pk_bj = grid_bj.Rows.Count;
 
-                    for (int m = 0; m < dtbjgx.Rows.Count; m++)
+                    for (int m = 0; m < grid_bj.Rows.Count - 1; m++)
                     {
                         grid_bj.Rows[m].Selected = false;
                     }
-                    // The row at index Count is the grid's blank new-row placeholder, since user
-                    // row adding is left on for this grid. It is selected so the user sees where
-                    // the new rule lands.
-                    grid_bj.Rows[dtbjgx.Rows.Count].Selected = true;
-                    grid_bj.FirstDisplayedScrollingRowIndex = dtbjgx.Rows.Count - 1;
+                    // The grid's last row is its blank new-row placeholder, since user row adding
+                    // is left on for this grid (deleted rules stay in the table, not in the grid).
+                    // It is selected and scrolled to so the user sees where the new rule lands.
+                    grid_bj.Rows[grid_bj.Rows.Count - 1].Selected = true;
+                    grid_bj.FirstDisplayedScrollingRowIndex = grid_bj.Rows.Count - 1;
                     DataRow dtrow = dtbjgx.NewRow();
                     // SelectedItem is used for the ID while Text is used for the check above.
                     // Typed text that is not in the list passes the check, but SelectedItem is
@@ -514,7 +522,9 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     dtrow["ZMLM"] = Srv.OnlineUser.StationCode;
                     dtrow["BB1"] = cb_bj1.SelectedItem.ToString();
                     dtrow["BB2"] = cb_bj2.SelectedItem.ToString();
+                    grid_bj.AllowUserToAddRows = grid_bj.Rows.Count > 1;// Mono's grid shows no row added to an empty view while its placeholder is on
                     dtbjgx.Rows.Add(dtrow);
+                    grid_bj.AllowUserToAddRows = true;
 
                 }
                 else
@@ -549,18 +559,20 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 {
                     total_jz++;
                     pk_jz = grid_jz.Rows.Count;
-                    for (int m = 0; m < dtjzgx.Rows.Count; m++)
+                    for (int m = 0; m < grid_jz.Rows.Count - 1; m++)
                     {
                         grid_jz.Rows[m].Selected = false;
                     }
                     // Same placeholder selection as on the cross-report tab.
-                    grid_jz.Rows[dtjzgx.Rows.Count].Selected = true;
-                    grid_jz.FirstDisplayedScrollingRowIndex = dtjzgx.Rows.Count - 1;
+                    grid_jz.Rows[grid_jz.Rows.Count - 1].Selected = true;
+                    grid_jz.FirstDisplayedScrollingRowIndex = grid_jz.Rows.Count - 1;
                     DataRow dtrow = dtjzgx.NewRow();
                     dtrow["ID"] = cb_jz.SelectedItem.ToString() + "." + Srv.OnlineUser.StationCode.ToString() + "." + total_jz;
                     dtrow["TCODE"] = cb_jz.SelectedItem.ToString();
                     dtrow["ZMLM"] = Srv.OnlineUser.StationCode;
+                    grid_jz.AllowUserToAddRows = grid_jz.Rows.Count > 1;// Mono's grid shows no row added to an empty view while its placeholder is on
                     dtjzgx.Rows.Add(dtrow);
+                    grid_jz.AllowUserToAddRows = true;
                 }
                 else
                 {
@@ -629,8 +641,8 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 drnumb1["FILERULE"] = tb_filenamerule.Text;
                 drnumb1["PATHRULE"] = tb_path.Text;
                 drnumb1["DEC"] = tb_xs.Text;
-                drnumb1["SINGLEDIVISION"] = cb_single.SelectedItem.ToString();
-                drnumb1["ENDSIGN"] = cb_Enddivision.SelectedItem.ToString();
+                drnumb1["SINGLEDIVISION"] = cb_single.Text;
+                drnumb1["ENDSIGN"] = cb_Enddivision.Text;
                 drnumb1["DATARULE"] = tb_datarule.Text;
                 if (checkBox_hm.Checked ==true && checkBox_fhm.Checked==false)
                 {
@@ -689,10 +701,12 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                     dtrow["TCODE"] = dgv_ml.Rows[dgv_ml.CurrentRow.Index].Cells[1].Value.ToString();
                     dtrow["PK"] = Srv.OnlineUser.StationCode.ToString() + "." + total_zw_single + "." + total_zw + "." + dgv_ml.Rows[dgv_ml.CurrentRow.Index].Cells[1].Value.ToString();
                     dtrow["ZMLM"] = Srv.OnlineUser.StationCode;
-                    dtrow["XH"] = e.RowIndex;
+                    // The grid row's place in the table, which also holds the rows deleted with Shift+Delete.
+                    int intRow = dtzw.Rows.IndexOf(dtzw.DefaultView[e.RowIndex].Row);
+                    dtrow["XH"] = intRow;
                     //ImportRow的方式是数据会被插入到最后，更改后的顺序无法改变
-                    dtzw.Rows.InsertAt(dtrow, e.RowIndex);
-                    for (int i = e.RowIndex; i < dtzw.Rows.Count; i++)
+                    dtzw.Rows.InsertAt(dtrow, intRow);
+                    for (int i = intRow; i < dtzw.Rows.Count; i++)
                     {
                         // Reading a field of a Deleted row throws, so rows removed with
                         // Shift+Delete are skipped.
@@ -754,8 +768,10 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
         private void _Ctrl_btnAdd_Click(object sender, EventArgs e)
         {
             //将信息加入字典中，以等下配置使用
-            _dicInfo.Add(DateTime.Now.ToString("yyyyMMddHHmmss")+" "+ _strRptNm  +" "+ _Ctrl_tBTit.Text, new List<string>() { _Ctrl_tBTit.Text, _Ctrl_NmcTit.Value.ToString(), _Ctrl_tBTitCol.Text });
-            _Ctrl_lBox.Items.Add(DateTime.Now.ToString("yyyyMMddHHmmss") + " " + _strRptNm + " " + _Ctrl_tBTit.Text);
+            string strKey = DateTime.Now.ToString("yyyyMMddHHmmss") + " " + _strRptNm + " " + _Ctrl_tBTit.Text;
+            while (_dicInfo.ContainsKey(strKey)) strKey += "+";// the same title again within one second
+            _dicInfo.Add(strKey, new List<string>() { _Ctrl_tBTit.Text, _Ctrl_NmcTit.Value.ToString(), _Ctrl_tBTitCol.Text });
+            _Ctrl_lBox.Items.Add(strKey);
             FGridView();
         }
 
@@ -783,12 +799,16 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
                 dic = FGridMgr.FGetTitle(strRptCode);
                 _strRptNm = strRptCode;
                 // "ERROR" means no header layout is stored for this report. The column count is
-                // then derived from this report's rows in dtzw, plus one leading narrow column
+                // then derived from this report's column rows, plus one leading narrow column
                 // (width 20). For example, 8 columns give 9 grid columns.
                 if (dic.ContainsKey("ERROR"))   //没有查到此报表的信息，需要新建，自动计算列数
                 {
                     // Quotes are doubled so a code containing ' does not break the Select filter.
-                    int intCol= dtzw.Select("TCODE='" + strRptCode.Replace("'", "''") + "'").Length;
+                    // After a catalogue click dtzw holds only that report's rows; the other reports
+                    // are counted in the columns loaded with the page.
+                    string strFilter = "TCODE='" + strRptCode.Replace("'", "''") + "'";
+                    int intCol= dtzw.Select(strFilter).Length;
+                    if (intCol == 0) intCol = dts[1].Select(strFilter).Length;
                     _Ctrl_NmcC.Value = intCol;
                     _dicInfo.Clear();
                     _Ctrl_lBox.Items.Clear();
