@@ -496,7 +496,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             MessageBox.Show(rs.Text.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
-        private void grid_bj_add_Click(object sender, EventArgs e)
+        private void btn_bj_add_Click(object sender, EventArgs e)
         {
             try
             {                
@@ -538,20 +538,20 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             }
         }
 
-        private void grid_bj_del_Click(object sender, EventArgs e)
+        private void btn_bj_del_Click(object sender, EventArgs e)
         {
             // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
             dtbjgx.DefaultView.Delete(RowBJID);
         }
 
-        private void grid_bj_submit_Click(object sender, EventArgs e)
+        private void btn_bj_submit_Click(object sender, EventArgs e)
         {
             Result rs;
             rs = Srv.bcf.Save("EighteenTJMgr", Srv.OnlineUser.StationCode, "BJGX", new object[] {dtbjgx });
             MessageBox.Show(rs.Text.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
-        private void grid_jz_add_Click(object sender, EventArgs e)
+        private void btn_jz_add_Click(object sender, EventArgs e)
         {
             try
             {
@@ -585,13 +585,13 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             }
         }
 
-        private void grid_jz_del_Click(object sender, EventArgs e)
+        private void btn_jz_del_Click(object sender, EventArgs e)
         {
             // Deletes the bound row, so the save sends it (Mono's Rows.RemoveAt only drops the grid row).
             dtjzgx.DefaultView.Delete(RowJZID);
         }
 
-        private void grid_jz_submit_Click(object sender, EventArgs e)
+        private void btn_jz_submit_Click(object sender, EventArgs e)
         {
             Result rs;
             rs = Srv.bcf.Save("EighteenTJMgr", Srv.OnlineUser.StationCode, "JZGX", new object[] { dtjzgx });
@@ -1553,7 +1553,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_bj_submit.TabIndex = 17;
             this.btn_bj_submit.Text = "数据提交";
             this.btn_bj_submit.UseVisualStyleBackColor = true;
-            this.btn_bj_submit.Click += new System.EventHandler(this.grid_bj_submit_Click);
+            this.btn_bj_submit.Click += new System.EventHandler(this.btn_bj_submit_Click);
             // 
             // btn_bj_del
             // 
@@ -1564,7 +1564,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_bj_del.TabIndex = 16;
             this.btn_bj_del.Text = "删除";
             this.btn_bj_del.UseVisualStyleBackColor = true;
-            this.btn_bj_del.Click += new System.EventHandler(this.grid_bj_del_Click);
+            this.btn_bj_del.Click += new System.EventHandler(this.btn_bj_del_Click);
             // 
             // btn_bj_add
             // 
@@ -1575,7 +1575,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_bj_add.TabIndex = 15;
             this.btn_bj_add.Text = "添加";
             this.btn_bj_add.UseVisualStyleBackColor = true;
-            this.btn_bj_add.Click += new System.EventHandler(this.grid_bj_add_Click);
+            this.btn_bj_add.Click += new System.EventHandler(this.btn_bj_add_Click);
             // 
             // tabPage4
             // 
@@ -1646,7 +1646,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_jz_submit.TabIndex = 17;
             this.btn_jz_submit.Text = "数据提交";
             this.btn_jz_submit.UseVisualStyleBackColor = true;
-            this.btn_jz_submit.Click += new System.EventHandler(this.grid_jz_submit_Click);
+            this.btn_jz_submit.Click += new System.EventHandler(this.btn_jz_submit_Click);
             // 
             // btn_jz_del
             // 
@@ -1657,7 +1657,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_jz_del.TabIndex = 16;
             this.btn_jz_del.Text = "删除";
             this.btn_jz_del.UseVisualStyleBackColor = true;
-            this.btn_jz_del.Click += new System.EventHandler(this.grid_jz_del_Click);
+            this.btn_jz_del.Click += new System.EventHandler(this.btn_jz_del_Click);
             // 
             // btn_jz_add
             // 
@@ -1668,7 +1668,7 @@ namespace Ixvonix.Client.AppPages.WH._18TJ
             this.btn_jz_add.TabIndex = 15;
             this.btn_jz_add.Text = "添加";
             this.btn_jz_add.UseVisualStyleBackColor = true;
-            this.btn_jz_add.Click += new System.EventHandler(this.grid_jz_add_Click);
+            this.btn_jz_add.Click += new System.EventHandler(this.btn_jz_add_Click);
             // 
             // tabPage5
             // 
