@@ -48,7 +48,7 @@ namespace Ixvonix.Client.AppPages.WH
 		private System.Windows.Forms.ToolStripButton toolStripButton2;
 		private System.Windows.Forms.ToolStripButton toolStripButton3;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-		private System.Windows.Forms.ToolStripMenuItem dgdfToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 不统计字典ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem fdgfdToolStripMenuItem;
 		private System.ComponentModel.IContainer components = null;
 		DataTable dtCZ =new DataTable();
@@ -111,7 +111,7 @@ namespace Ixvonix.Client.AppPages.WH
 			this.播放ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.区长显示ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.站名方向ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.dgdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.不统计字典ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fdgfdToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStripButton20 = new System.Windows.Forms.ToolStripButton();
@@ -206,7 +206,7 @@ namespace Ixvonix.Client.AppPages.WH
 																											  this.播放ToolStripMenuItem,
 																											  this.区长显示ToolStripMenuItem,
 																											  this.站名方向ToolStripMenuItem,
-																											  this.dgdfToolStripMenuItem,
+																											  this.不统计字典ToolStripMenuItem,
 																											  this.fdgfdToolStripMenuItem});
 			this.toolStripDropDownButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton1.Image")));
 			this.toolStripDropDownButton1.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
@@ -288,12 +288,12 @@ namespace Ixvonix.Client.AppPages.WH
 			this.站名方向ToolStripMenuItem.Text = "站名方向";
 			this.站名方向ToolStripMenuItem.Click += new System.EventHandler(this.站名方向ToolStripMenuItem_Click);
 			// 
-			// dgdfToolStripMenuItem
+			// 不统计字典ToolStripMenuItem
 			// 
-			this.dgdfToolStripMenuItem.Name = "dgdfToolStripMenuItem";
-			this.dgdfToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-			this.dgdfToolStripMenuItem.Text = "不统计字典";
-			this.dgdfToolStripMenuItem.Click += new System.EventHandler(this.dgdfToolStripMenuItem_Click);
+			this.不统计字典ToolStripMenuItem.Name = "不统计字典ToolStripMenuItem";
+			this.不统计字典ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+			this.不统计字典ToolStripMenuItem.Text = "不统计字典";
+			this.不统计字典ToolStripMenuItem.Click += new System.EventHandler(this.不统计字典ToolStripMenuItem_Click);
 			// 
 			// fdgfdToolStripMenuItem
 			// 
@@ -1193,8 +1193,8 @@ namespace Ixvonix.Client.AppPages.WH
 			this.zoom(this.init_zoom);
 		}
 
-		private void dgdfToolStripMenuItem_Click(object sender, System.EventArgs e)
-		{	this.Text="当前字典维护："+this.dgdfToolStripMenuItem.Text;
+		private void 不统计字典ToolStripMenuItem_Click(object sender, System.EventArgs e)
+		{	this.Text="当前字典维护："+this.不统计字典ToolStripMenuItem.Text;
 			this.nottjzd=(DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ZMzdwh",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{"not_tj_czzd","select * from not_tj_czzd","id"}).Data;
 			this.DBGrid1.DataSource=nottjzd;
 			dbgrid_init_Load();
