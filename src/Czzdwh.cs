@@ -808,7 +808,7 @@ namespace Ixvonix.Client.AppPages.WH
 				DBGrid1.Columns[5].ValueItems.Values.Add(new ValueItem());
 				if(i<10)this.DBGrid1.Columns[5].ValueItems.Values[i-1].Value= "0"+Convert.ToString(i);
 				else this.DBGrid1.Columns[5].ValueItems.Values[i-1].Value= Convert.ToString(i);
-				this.DBGrid1.Columns[5].ValueItems.Values[i-1].DisplayValue=(object)st[i-1];
+				this.DBGrid1.Columns[5].ValueItems.Values[i-1].DisplayValue=st[i-1];
 			}
 		}
 
@@ -842,9 +842,9 @@ namespace Ixvonix.Client.AppPages.WH
 		/// </summary>
 		private void zoom(float pcnt)
 		{
-			this.DBGrid1.RowHeight=(int)((float)this._rowHeight*pcnt);
-			this.DBGrid1.RecordSelectorWidth=(int)((float)this._recSelWidth*pcnt);
-			this.DBGrid1.Styles["Normal"].Font=new Font(this.DBGrid1.Styles["Normal"].Font.FontFamily,	(float)this._fontSize*pcnt);
+			this.DBGrid1.RowHeight=(int)(this._rowHeight*pcnt);
+			this.DBGrid1.RecordSelectorWidth=(int)(this._recSelWidth*pcnt);
+			this.DBGrid1.Styles["Normal"].Font=new Font(this.DBGrid1.Styles["Normal"].Font.FontFamily,	this._fontSize*pcnt);
 			// Display column i takes the width stored at position i of _colWidths.
 			for(int i=0;i<this.DBGrid1.Splits[0].DisplayColumns.Count;i++)
 				this.DBGrid1.Splits[0].DisplayColumns[i].Width=(int)(((float)this._colWidths[i])*pcnt);
@@ -1150,7 +1150,7 @@ namespace Ixvonix.Client.AppPages.WH
 			{
 				DBGrid1.Columns[6].ValueItems.Values.Add(new ValueItem());
 				DBGrid1.Columns[6].ValueItems.Values[i-1].Value= "00"+Convert.ToString(i);
-			    DBGrid1.Columns[6].ValueItems.Values[i-1].DisplayValue=(object)st[i-1];
+			    DBGrid1.Columns[6].ValueItems.Values[i-1].DisplayValue=st[i-1];
 			}
 		}
 
