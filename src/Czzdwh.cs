@@ -867,8 +867,7 @@ namespace Ixvonix.Client.AppPages.WH
 		private void 播放ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{	
 			// The sound plays asynchronously, before the query runs.
-			System.Media.SoundPlayer b=new System.Media.SoundPlayer(Properties.Resources.notify);
-			b.Play();
+			new System.Media.SoundPlayer(Properties.Resources.notify).Play();
 			this.dtview=(DataTable)Ixvonix.Client.PresentationService.Srv.bcf.Remove("ZMzdwh",Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode,"",new object[]{"gnw_qb_fxtj","select * from gnw_qb_fxtj where zmlm='GNW' and rq='20071028'","zmlm"}).Data;
 			DBGrid1.DataSource=dtview;
 			this.dbgrid_init_Load();

@@ -241,8 +241,7 @@ namespace Ixvonix.Client.AppPages.WH.Direction
                 this.tbFXMC.Enabled = false;
             }
             
-            Ixvonix.Common.Result res = Srv.bcf.Get("DirViewMgr", Srv.OnlineUser.StationCode, "", new object[0]);
-            dtfx = (DataTable)res.Data;
+            dtfx = (DataTable)Srv.bcf.Get("DirViewMgr", Srv.OnlineUser.StationCode, "", new object[0]).Data;
             
             // List positions match the table's row order, which the selection handler relies on to
             // index rows.
