@@ -34,8 +34,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             dtFXZMB = dts[3];
             string[] polygon = null;
             string[] tt = new string[2];
-            char[] b = ":".ToCharArray();
-            char[] huanhang = ",".ToCharArray();
+            char[] pointSeparator = ":".ToCharArray();
+            char[] xySeparator = ",".ToCharArray();
             foreach (DataRow dr in dtFXPZ.Rows)
             {
                 List<Point> plist = new List<Point>();
@@ -46,12 +46,12 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                 // ACCO_POLYGON holds points split by ':' with X and Y split by ','; "10,20:30,40"
                 // gives (10,20) and (30,40). A point without a comma or with a non-number throws.
                 // An empty field (a region saved from one point) has no outline and is not drawn.
-                polygon = dr["ACCO_POLYGON"].ToString().Split(b, StringSplitOptions.RemoveEmptyEntries);
+                polygon = dr["ACCO_POLYGON"].ToString().Split(pointSeparator, StringSplitOptions.RemoveEmptyEntries);
                 if (polygon.Length == 0) continue;
                 SolidBrush Brush = new SolidBrush(drawColor);
                 for (int i = 0; i < polygon.Length; i++)
                 {
-                    tt = polygon[i].ToString().Split(huanhang);
+                    tt = polygon[i].ToString().Split(xySeparator);
                     p.X = Convert.ToInt32(tt[0]);
                     p.Y = Convert.ToInt32(tt[1]);
                     plist.Add(p);
