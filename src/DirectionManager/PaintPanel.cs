@@ -19,7 +19,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
 
         int Num; //判断点是否在直线左方射线上的点个数
 
-        Size scoreSize;
+        Size scrollOffset;
         /// <summary>
         /// The colour chosen for the latest region.
         /// </summary>
@@ -54,7 +54,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             SolidBrush brush = new SolidBrush(myCol);   //区域填充
             // AutoScrollPosition is negative once the panel is scrolled, so adding it moves
             // content up and left along with the scrollbars.
-            scoreSize = new Size(this.AutoScrollPosition);
+            scrollOffset = new Size(this.AutoScrollPosition);
 
             SolidBrush strbrush = new SolidBrush(Color.Black);  //站名
             Font font = new Font("仿宋体", 8);   //设置站名字体
@@ -69,8 +69,8 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
                 // Station map coordinates are scaled by 4 and shifted up 600 pixels, then offset
                 // by the scroll position. For example, a station at (50, 200) is drawn at (200,
                 // 200) when the panel is not scrolled.
-                g.DrawImage(e1, accoX * 4 + scoreSize.Width, accoY * 4 - 600 + scoreSize.Height, 8, 8);
-                g.DrawString(acco_name[0], font, strbrush, new PointF(accoX * 4 + 10 + scoreSize.Width, accoY * 4 - 600 + scoreSize.Height));
+                g.DrawImage(e1, accoX * 4 + scrollOffset.Width, accoY * 4 - 600 + scrollOffset.Height, 8, 8);
+                g.DrawString(acco_name[0], font, strbrush, new PointF(accoX * 4 + 10 + scrollOffset.Width, accoY * 4 - 600 + scrollOffset.Height));
                 e1.Dispose();   //a new bitmap on every read of the resource
             }
             ;
@@ -85,15 +85,15 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             {
                 // The last vertex is joined back to the first, so the outline in progress is
                 // always drawn closed.
-                StartPoint = LinePoint[i] + scoreSize;
+                StartPoint = LinePoint[i] + scrollOffset;
 
                 if (i < countPoint - 1)
                 {
-                    EndPoint = LinePoint[i + 1] + scoreSize;
+                    EndPoint = LinePoint[i + 1] + scrollOffset;
                 }
                 else
                 {
-                    EndPoint = LinePoint[0] + scoreSize;
+                    EndPoint = LinePoint[0] + scrollOffset;
                 }
 
                 g.DrawLine(pen, StartPoint, EndPoint);
@@ -107,7 +107,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
 
                 for (int k = 0; k < PolygonPoint[j].Count; k++)
                 {
-                    Apoint[k] = PolygonPoint[j][k] + scoreSize;
+                    Apoint[k] = PolygonPoint[j][k] + scrollOffset;
                 }
 
                 g.FillPolygon(polyBrushs[j], Apoint);
@@ -129,12 +129,12 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         {
             Point p = new Point();
 
-            scoreSize = new Size(this.AutoScrollPosition);
+            scrollOffset = new Size(this.AutoScrollPosition);
             if (e.Button == MouseButtons.Left)
             {
                 // The scroll offset is removed so stored points stay fixed to the map regardless
                 // of scrolling.
-                p = e.Location - scoreSize;
+                p = e.Location - scrollOffset;
                 LinePoint.Add(p);
             }
             this.Invalidate();
@@ -147,7 +147,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
         /// <param name="e"></param>
         private void PaintPanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            scoreSize = new Size(this.AutoScrollPosition);
+            scrollOffset = new Size(this.AutoScrollPosition);
 
             ColConfig colorDlg = new ColConfig(this);//属性窗口
             colorDlg.StartPosition = FormStartPosition.Manual;  //Location only applies with a manual start position
@@ -243,7 +243,7 @@ namespace Ixvonix.Client.AppPages.WH.DirectionManager
             string pk = "";
             #region   注目方向表
 
-            scoreSize = new Size(this.AutoScrollPosition);
+            scrollOffset = new Size(this.AutoScrollPosition);
             Point PtPaint = new Point();
 
             for (int j = NumPoly; j < PolygonPoint.Count; j++)
