@@ -35,7 +35,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
 		private ToolStripButton tsbCK;
 		private System.Windows.Forms.ToolStripButton tsbsx;
 		private System.Windows.Forms.ToolStripButton tsbhx;
-	   private string aa;
+	   private string importCdm;
 
         /// <summary>
 		/// 清理所有正在使用的资源。
@@ -390,8 +390,8 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// </summary>
         public string Aa
         {
-            get { return aa; }
-            set { aa = value; }
+            get { return importCdm; }
+            set { importCdm = value; }
         }
 		#endregion
 		private System.ComponentModel.IContainer components = null;
@@ -579,7 +579,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             ZCXM_LB db = new ZCXM_LB(this);
             if (db.ShowDialog() == DialogResult.OK)
             {
-                zcxM_Draw.objGraphSequencer.Import(aa);
+                zcxM_Draw.objGraphSequencer.Import(importCdm);
             }
             db.Dispose();
         }
