@@ -170,10 +170,10 @@ namespace WH.Tests
                 Assert.Equal(new object[] { 9, "2G", new Point(160, 496), new Point(368, 496) }, new object[] { Shapes(page).Count, copy.Gdm, copy.startPoint, copy.endPoint });
 
                 // a double-click opens the shape's dialog; OK renames it
-                var seen = UI.Run(() => UI.Call(draw, "tsi_Click", draw, At(250, 496)), Answer("tbGD", "3G", "tbCB", "F"));
+                var seen = UI.Run(() => UI.Call(draw, "ZCXM_Draw_MouseDoubleClick", draw, At(250, 496)), Answer("tbGD", "3G", "tbCB", "F"));
                 Assert.Equal(new[] { "股道: " }, seen);
                 Assert.Equal(new[] { "3G", "F" }, new[] { copy.Gdm, copy.Cdm });
-                UI.Run(() => UI.Call(draw, "tsi_Click", draw, At(100, 300)), Answer("tbText", "L2"));
+                UI.Run(() => UI.Call(draw, "ZCXM_Draw_MouseDoubleClick", draw, At(100, 300)), Answer("tbText", "L2"));
                 Assert.Equal("L2", Shapes(page).OfType<LeftGraph>().Single().Name);
 
                 // the end handles of the goods-position lines move their ends; the vertical and

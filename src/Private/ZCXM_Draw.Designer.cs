@@ -40,7 +40,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ZCXM_Draw_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ZCXM_Draw_MouseMove);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ZCXM_Draw_MouseClick);
-            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.tsi_Click);
+            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ZCXM_Draw_MouseDoubleClick);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ZCXM_Draw_MouseUp);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ZCXM_key_up);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ZCXM_Draw_KeyPress);

@@ -966,7 +966,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// dialog at the click position. Only fields written back into gdm, cdm or strText by the
         /// dialog reach the graph on OK.
         /// </summary>
-        private void tsi_Click(object sender, MouseEventArgs e)
+        private void ZCXM_Draw_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             GDGraph cg = null;
             for (int i = 0; i < objGraphSequencer.graphList.Count; i++)
