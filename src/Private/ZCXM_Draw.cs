@@ -413,7 +413,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                         // without grid snapping, while text labels below are
                                         // snapped.
                                         zb.startPoint = new Point(e.X, e.Y);
-                                        objGraphSequencer.graphList[i].drawble = (LeftGraph)zb;
+                                        objGraphSequencer.graphList[i].drawble = zb;
                                     }
                                 }
                                 else if (zb is RightGraph)
@@ -421,7 +421,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                     if (zb.selected)
                                     {
                                         zb.startPoint = new Point(e.X, e.Y);
-                                        objGraphSequencer.graphList[i].drawble = (RightGraph)zb;
+                                        objGraphSequencer.graphList[i].drawble = zb;
                                     }
                                 }
                                 else if (zb is TextGraph)
@@ -429,7 +429,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                                     if (zb.selected)
                                     {
                                         zb.startPoint = new Point(e.X / net_dis * net_dis, e.Y / net_dis * net_dis);
-                                        objGraphSequencer.graphList[i].drawble = (TextGraph)zb;
+                                        objGraphSequencer.graphList[i].drawble = zb;
                                     }
                                 }
                             }
