@@ -212,8 +212,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 if (pressed)
                 {
                     // While pressed, a marker is drawn at the live end point as well.
-                    ZCXM_BaseGraph startGraph = new PointGraph(endPoint, Color.Black);
-                    startGraph.Draw(new ZCXM_DrawContext(g));
+                    new PointGraph(endPoint, Color.Black).Draw(new ZCXM_DrawContext(g));
                 }
             }
         }
@@ -622,8 +621,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                             // The shape is built from strText and cdm, not from contextStr1 and
                             // contextStr2. Those fields must be set through the dialog, which gets
                             // this control as its owner, before OK returns.
-                            DCGraph dcg = new DCGraph(startPoint, endPoint, foreColor, strText, cdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new DCGraph(startPoint, endPoint, foreColor, strText, cdm), 0);
                         }
                         break;
                     }
@@ -642,8 +640,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                             contextStr2 = input.textCB;
                             // gdm and cdm were cleared to empty in OnPaint while dragging, so the
                             // values used here come only from what the dialog writes back.
-                            GDGraph dcg = new GDGraph(startPoint, endPoint, foreColor, gdm, cdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new GDGraph(startPoint, endPoint, foreColor, gdm, cdm), 0);
                         }
                         break;
                     }
@@ -656,8 +653,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         {
                             contextStr1 = input.textGD;
                             contextStr2 = input.textCB;
-                            CKGraph dcg = new CKGraph(startPoint, endPoint, foreColor, gdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new CKGraph(startPoint, endPoint, foreColor, gdm), 0);
                         }
                         break;
                     }
@@ -674,8 +670,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         {
                             contextStr1 = input.textGD;
                             contextStr2 = input.textCB;
-                            sxGraph dcg = new sxGraph(startPoint, endPoint, foreColor, gdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new sxGraph(startPoint, endPoint, foreColor, gdm), 0);
                         }
                         break;
                     }
@@ -690,8 +685,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         {
                             contextStr1 = input.textGD;
                             contextStr2 = input.textCB;
-                            hxGraph dcg = new hxGraph(startPoint, endPoint, foreColor, gdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new hxGraph(startPoint, endPoint, foreColor, gdm), 0);
                         }
                         break;
                     }
@@ -700,8 +694,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         End_Input input = new End_Input(this);
                         if (input.ShowDialog() == DialogResult.OK)
                         {
-                            LeftGraph dcg = new LeftGraph(startPoint, foreColor, strText, cdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new LeftGraph(startPoint, foreColor, strText, cdm), 0);
                         }
                         break;
                     }
@@ -710,8 +703,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         End_Input input = new End_Input(this);
                         if (input.ShowDialog() == DialogResult.OK)
                         {
-                            RightGraph dcg = new RightGraph(startPoint, foreColor, strText, cdm);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new RightGraph(startPoint, foreColor, strText, cdm), 0);
                         }
                         break;
                     }
@@ -720,8 +712,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         ZCXM_Input input = new ZCXM_Input(false, this);
                         if (input.ShowDialog() == DialogResult.OK)
                         {
-                            TextGraph dcg = new TextGraph(startPoint, strText, cdm, strSize, foreColor);
-                            objGraphSequencer.AddElement(dcg, 0);
+                            objGraphSequencer.AddElement(new TextGraph(startPoint, strText, cdm, strSize, foreColor), 0);
                         }
                         break;
                     }
@@ -1300,40 +1291,37 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         int eX = sX + lenght;
                         int sY = (gdg.startPoint.Y + y) / net_dis * net_dis;
                         int eY = sY;
-                        GDGraph gd = new GDGraph(new Point(sX, sY), new Point(eX, eY), gdg.foreColor, gdg.Gdm, gdg.Cdm);
-                        objGraphSequencer.AddElement(gd, 0);
+                        objGraphSequencer.AddElement(new GDGraph(new Point(sX, sY), new Point(eX, eY), gdg.foreColor, gdg.Gdm, gdg.Cdm), 0);
                     }
                     else if (cgralist[i] is DCGraph)
                     {
-                        DCGraph gdg = (DCGraph)cgralist[i];
+                        DCGraph dcg = (DCGraph)cgralist[i];
                         if (i == 0)
                         {
-                            x = current.X - gdg.startPoint.X;
-                            y = current.Y - gdg.startPoint.Y;
+                            x = current.X - dcg.startPoint.X;
+                            y = current.Y - dcg.startPoint.Y;
                         }
                         // Start and end are snapped one by one, so a copy whose ends sit off the
                         // grid can change length by up to one cell.
-                        int sX = (gdg.startPoint.X + x) / net_dis * net_dis;
-                        int eX = (gdg.endPoint.X + x) / net_dis * net_dis;
-                        int sY = (gdg.startPoint.Y + y) / net_dis * net_dis;
-                        int eY = (gdg.endPoint.Y + y) / net_dis * net_dis;
-                        DCGraph dc = new DCGraph(new Point(sX, sY), new Point(eX, eY), gdg.foreColor, gdg.Name, gdg.Cdm);
-                        objGraphSequencer.AddElement(dc, 0);
+                        int sX = (dcg.startPoint.X + x) / net_dis * net_dis;
+                        int eX = (dcg.endPoint.X + x) / net_dis * net_dis;
+                        int sY = (dcg.startPoint.Y + y) / net_dis * net_dis;
+                        int eY = (dcg.endPoint.Y + y) / net_dis * net_dis;
+                        objGraphSequencer.AddElement(new DCGraph(new Point(sX, sY), new Point(eX, eY), dcg.foreColor, dcg.Name, dcg.Cdm), 0);
                     }
                     else if (cgralist[i] is CKGraph)
                     {
-                        CKGraph gdg = (CKGraph)cgralist[i];
+                        CKGraph ckg = (CKGraph)cgralist[i];
                         if (i == 0)
                         {
-                            x = current.X - gdg.startPoint.X;
-                            y = current.Y - gdg.startPoint.Y;
+                            x = current.X - ckg.startPoint.X;
+                            y = current.Y - ckg.startPoint.Y;
                         }
-                        int sX = (gdg.startPoint.X + x) / net_dis * net_dis;
-                        int eX = (gdg.endPoint.X + x) / net_dis * net_dis;
-                        int sY = (gdg.startPoint.Y + y) / net_dis * net_dis;
-                        int eY = (gdg.endPoint.Y + y) / net_dis * net_dis;
-                        CKGraph dc = new CKGraph(new Point(sX, sY), new Point(eX, eY), gdg.foreColor, gdg.Ckm);
-                        objGraphSequencer.AddElement(dc, 0);
+                        int sX = (ckg.startPoint.X + x) / net_dis * net_dis;
+                        int eX = (ckg.endPoint.X + x) / net_dis * net_dis;
+                        int sY = (ckg.startPoint.Y + y) / net_dis * net_dis;
+                        int eY = (ckg.endPoint.Y + y) / net_dis * net_dis;
+                        objGraphSequencer.AddElement(new CKGraph(new Point(sX, sY), new Point(eX, eY), ckg.foreColor, ckg.Ckm), 0);
                     }
                 }
                 Invalidate();
