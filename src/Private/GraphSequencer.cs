@@ -57,8 +57,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             int ii = 0;
             for (; ii < graphList.Count; ++ii)
             {
-                DrawableSequencerObject tmp = graphList[ii];
-                if (priority < tmp.priority)
+                if (priority < graphList[ii].priority)
                 {
                     break;
                 }
@@ -86,8 +85,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
                 int ii = 0;
                 for (; ii < graphList.Count; ++ii)
                 {
-                    DrawableSequencerObject tmp = graphList[ii];
-                    if (drawable == tmp.drawble)
+                    if (drawable == graphList[ii].drawble)
                         break;
                 }
 
@@ -225,10 +223,10 @@ namespace Ixvonix.Client.AppPages.WH.Private
 
         public void Import(string lb)
         {
-            Result reat;
+            Result result;
 
             //引用名称
-            string Ringtonename = "";
+            string lastCdm = "";
 
             int number_g = 0, cf = 0;
             foreach (DrawableSequencerObject child in graphList)
@@ -248,18 +246,18 @@ namespace Ixvonix.Client.AppPages.WH.Private
 
             if (cf == 1)
             {
-                reat = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
-                    lb.ToString().Trim(), gdm.ToString().Trim());
+                result = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
+                    lb.Trim(), gdm.Trim());
             }
             else
             {
                 gdm = "站调图";
-                reat = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
-                     lb.ToString().Trim(), "站调图");
+                result = Srv.bcf.Find("PriZCMgr", Srv.OnlineUser.StationCode,
+                     lb.Trim(), "站调图");
             }
 
 
-            DataTable dt = (DataTable)reat.Data;
+            DataTable dt = (DataTable)result.Data;
 
             if (dt.Rows.Count > 0)
             {
@@ -472,18 +470,18 @@ namespace Ixvonix.Client.AppPages.WH.Private
                         dr["STATE"] = gdm.Trim();
                     }
                     dt.Rows.Add(dr);
-                    Ringtonename = dr["CDM"].ToString();
+                    lastCdm = dr["CDM"].ToString();
                 }
             }
-            reat = Srv.bcf.Save("PriZCMgr", Srv.OnlineUser.StationCode, Ringtonename, dt);
+            result = Srv.bcf.Save("PriZCMgr", Srv.OnlineUser.StationCode, lastCdm, dt);
 
-            if (reat.Status == true)
+            if (result.Status == true)
             {
-                MessageBox.Show(reat.Text, "信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(result.Text, "信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                MessageBox.Show(reat.Text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(result.Text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
