@@ -18,7 +18,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         int rowgdmlid;
         bool tagRailfield = false;
         bool tagRailway = false;
-        string[] col_CMC;
+        string[] col_CDM;
         public AppPages_PriGDML()
         {
             //初始化窗口
@@ -49,12 +49,12 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // The yard codes (CDM) are read once when the window opens to fill the yard choice on
             // the track tab. Yards added later in this session are not offered there until the
             // window is reopened.
-            col_CMC = new string[Railfield.Rows.Count];
+            col_CDM = new string[Railfield.Rows.Count];
             for (int i = 0; i < Railfield.Rows.Count; i++)
             {
-                col_CMC[i] = Railfield.Rows[i]["CDM"].ToString();
+                col_CDM[i] = Railfield.Rows[i]["CDM"].ToString();
             }
-            foreach (string j in col_CMC)
+            foreach (string j in col_CDM)
             {
                 this.comboBox_CB.Items.Add(j);
                 this.comboBox_CB.Text = j;
