@@ -29,12 +29,12 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// <summary>
         /// 修改消息类型
         /// </summary>
-        public msg_NewType(msg_reflect form, ListViewItem name)
+        public msg_NewType(msg_reflect form, ListViewItem item)
         {
             InitializeComponent();
             this.Text = "修改消息类型";
-            tbMsgType.Tag = name;
-            tbMsgType.Text = name.Text;
+            tbMsgType.Tag = item;
+            tbMsgType.Text = item.Text;
             this.mainform = form;
             tbMsgType.Focus();
         }
