@@ -43,7 +43,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 btnOK.Focus();
                 btnOK.PerformClick();

@@ -148,7 +148,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbUser_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 tbUserName.Focus();
             }
@@ -156,7 +156,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbUserName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 tbPassWord.Focus();
             }
@@ -164,7 +164,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbPassWord_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 tbIPS1.Focus();
             }
@@ -172,7 +172,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPS1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -180,7 +180,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPS2.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -188,7 +188,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPS2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -196,7 +196,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPS3.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -204,7 +204,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPS3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -212,7 +212,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPS4.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -220,11 +220,11 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPS4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 tbIPE1.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -232,7 +232,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPE1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -240,7 +240,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPE2.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -248,7 +248,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPE2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -256,7 +256,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPE3.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -265,7 +265,7 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPE3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 || e.KeyChar == '.')
+            if (e.KeyChar == '\r' || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -273,7 +273,7 @@ namespace Ixvonix.Client.AppPages.WH.User
                 }
                 tbIPE4.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -281,11 +281,11 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbIPE4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 cbGroup.Focus();
             }
-            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
+            else if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -293,14 +293,14 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void cbGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 cbTeam.Focus();
             }
         }
         private void cbTeam_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 btnOK.Focus();
                 btnOK.PerformClick();
