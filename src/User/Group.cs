@@ -52,16 +52,16 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbGroup_Leave(object sender, EventArgs e)
         {
-            bool istrue = false;
+            bool exists = false;
             foreach (DataRow dr in frame.dtGroups.Rows)
             {
                 if (dr != frame.dataRow && dr.RowState != DataRowState.Deleted && dr["GWM"].ToString() == tbGroup.Text.Trim())
                 {
-                    istrue = true;
+                    exists = true;
                     break;
                 }
             }
-            if (istrue)
+            if (exists)
             {
                 MessageBox.Show("岗位名称已存在!", "警告");
                 tbGroup.Text = "";

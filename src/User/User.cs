@@ -19,21 +19,21 @@ namespace Ixvonix.Client.AppPages.WH.User
             tbPassWord.Text = frame.drr[0]["KL"].ToString();
             string s = frame.drr[1]["IPSTART"].ToString() == "" ? "0.0.0.0" : frame.drr[1]["IPSTART"].ToString();
             string e = frame.drr[1]["IPEND"].ToString() == "" ? "0.0.0.0" : frame.drr[1]["IPEND"].ToString();
-            string[] _ss = s.Split('.');
-            tbIPS1.Text = _ss[0];
-            tbIPS2.Text = _ss[1];
-            tbIPS3.Text = _ss[2];
-            tbIPS4.Text = _ss[3];
-            string[] _e = e.Split('.');
-            tbIPE1.Text = _e[0];
-            tbIPE2.Text = _e[1];
-            tbIPE3.Text = _e[2];
-            tbIPE4.Text = _e[3];
+            string[] startOctets = s.Split('.');
+            tbIPS1.Text = startOctets[0];
+            tbIPS2.Text = startOctets[1];
+            tbIPS3.Text = startOctets[2];
+            tbIPS4.Text = startOctets[3];
+            string[] endOctets = e.Split('.');
+            tbIPE1.Text = endOctets[0];
+            tbIPE2.Text = endOctets[1];
+            tbIPE3.Text = endOctets[2];
+            tbIPE4.Text = endOctets[3];
 
             string _config = Srv.Configuration[Srv.OnlineUser.StationCode + ".TeamTurnKind"].ToString();
-            string[] m_teams = _config.Split('.');
-            for(int i=0; i<m_teams.Length; i++)
-                cbTeam.Items.Add(m_teams[i]);
+            string[] teams = _config.Split('.');
+            for(int i=0; i<teams.Length; i++)
+                cbTeam.Items.Add(teams[i]);
 
             foreach (DataRow d in frame.dtGroups.Rows)
                 if (d.RowState != DataRowState.Deleted)
@@ -63,9 +63,9 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool _m = false;
-            string _m1 = "";
-            string _m2 = "";
+            bool changed = false;
+            string message = "";
+            string caption = "";
 
             if (tbUser.Text == "" || tbUser.Text == null)
             {
@@ -96,23 +96,23 @@ namespace Ixvonix.Client.AppPages.WH.User
 
             if (frame.drr[0]["DM"].ToString() != tbUser.Text.Trim() || frame.drr[0]["XM"].ToString() != tbUserName.Text.Trim() || frame.drr[0]["KL"].ToString() != tbPassWord.Text.Trim() || frame.drr[1]["IPSTART"].ToString() != sIPS || frame.drr[1]["IPEND"].ToString() != sIPE || frame.drr[0]["KS"].ToString() != cbTeam.Text || frame.drr[0]["GWM"].ToString() != cbGroup.Text)
             {
-                _m = true;
+                changed = true;
                 if (frame.drr[0]["DM"].ToString() == null || frame.drr[0]["DM"].ToString() == "")
                 {
-                    _m1 = "确定新建用户[" + tbUserName.Text + "]?";
-                    _m2 = "确认新建";
+                    message = "确定新建用户[" + tbUserName.Text + "]?";
+                    caption = "确认新建";
                 }
                 else
                 {
-                    _m1 = "确定修改用户[" + frame.drr[0]["XM"].ToString() + "]?";
-                    _m2 = "确认修改";
+                    message = "确定修改用户[" + frame.drr[0]["XM"].ToString() + "]?";
+                    caption = "确认修改";
                 }
 
             }
 
-            if (_m)
+            if (changed)
             {
-                if (MessageBox.Show(_m1, _m2, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+                if (MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     frame.drr[0]["PK"] = Srv.OnlineUser.StationCode + "." + tbUser.Text.Trim();
                     frame.drr[0]["ZMLM"] = Srv.OnlineUser.StationCode;
@@ -312,19 +312,19 @@ namespace Ixvonix.Client.AppPages.WH.User
 
         private void tbUser_Leave(object sender, EventArgs e)
         {
-            bool istrue = false;
+            bool exists = false;
             if (frame.dtUsers.Rows.Count > 0)
             {
                 foreach (DataRow dr in frame.dtUsers.Rows)
                 {
                     if (dr.RowState != DataRowState.Deleted && dr["DM"].ToString() == tbUser.Text)
                     {
-                        istrue = true;
+                        exists = true;
                         break;
                     }
                 }
             }
-            if (istrue)
+            if (exists)
             {
                 MessageBox.Show("用户代码已存在!", "警告");
                 tbUser.Text = "";
@@ -341,8 +341,8 @@ namespace Ixvonix.Client.AppPages.WH.User
         {
             try
             {
-                int tag = Convert.ToInt32(tb.Text);
-                if (tag > 255)
+                int octet = Convert.ToInt32(tb.Text);
+                if (octet > 255)
                 {
                     MessageBox.Show("ip地址输入超出255!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     tb.Text = "";
