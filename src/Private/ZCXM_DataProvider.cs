@@ -16,7 +16,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// </summary>
         GD = 1,
         /// <summary>
-        /// 道床
+        /// 道岔
         /// </summary>
         DC = 2,
         /// <summary>
@@ -32,15 +32,15 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// </summary>
         Text = 5,
         /// <summary>
-        /// 十字复
+        /// 货位
         /// </summary>
         CK = 6,
         /// <summary>
-        /// 十字
+        /// 货位竖线
         /// </summary>
         sx = 7,
         /// <summary>
-        /// 横线
+        /// 货位横线
         /// </summary>
         hx = 8
     }
@@ -60,7 +60,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
         /// </summary>
         Move = 1,
         /// <summary>
-        /// 右侧改变大小
+        /// 左侧改变大小
         /// </summary>
         Change1 = 2,
         /// <summary>

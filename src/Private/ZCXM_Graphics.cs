@@ -100,7 +100,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
     #endregion
 
 
-    #region 筛线
+    #region 货位竖线
 
     [Serializable]
     public class sxGraph : ZCXM_BaseGraph
@@ -176,7 +176,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
     #endregion
 
 
-    #region 混线
+    #region 货位横线
 
     [Serializable]
     public class hxGraph : ZCXM_BaseGraph
