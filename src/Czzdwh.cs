@@ -62,7 +62,7 @@ namespace Ixvonix.Client.AppPages.WH
 		DataTable dtDp_zmfx = new DataTable();
 		DataTable dtview = new DataTable();
 		DataTable nottjzd=new DataTable();
-		 float init_zoom=1f;
+		 float current_zoom=1f;
 		ArrayList _colWidths = new ArrayList();
 
 		private int _rowHeight, _recSelWidth;
@@ -1179,17 +1179,17 @@ namespace Ixvonix.Client.AppPages.WH
 		/// </summary>
 		private void toolStripButton2_Click(object sender, System.EventArgs e)
 		{
-			this.init_zoom=this.init_zoom+0.1f;
-			this.zoom(this.init_zoom);
+			this.current_zoom=this.current_zoom+0.1f;
+			this.zoom(this.current_zoom);
 		}
 
 		private void toolStripButton3_Click(object sender, System.EventArgs e)
 		{   
 			// Zooming out stops once the factor is at 0.2 or below, so fonts and widths never
 			// scale to zero or a negative size.
-			if(this.init_zoom<=0.2f) return;
-			this.init_zoom=this.init_zoom-0.1f;
-			this.zoom(this.init_zoom);
+			if(this.current_zoom<=0.2f) return;
+			this.current_zoom=this.current_zoom-0.1f;
+			this.zoom(this.current_zoom);
 		}
 
 		private void 不统计字典ToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -182,7 +182,7 @@ namespace WH.Tests
                 Button(form, "放大");
                 Assert.Equal(17, Grid(form).RowHeight);
                 for (int i = 0; i < 12; i++) Button(form, "缩小");
-                Assert.Equal(0.2, UI.Get<float>(form, "init_zoom"), 3);
+                Assert.Equal(0.2, UI.Get<float>(form, "current_zoom"), 3);
                 Assert.Equal(3, Grid(form).RowHeight);
                 Filter(form, "hzqc", "株洲冶");
                 Assert.Equal(new object[] { "ZZS0001" }, View(form).Cast<DataRowView>().Select(r => r["pk"]));
@@ -261,7 +261,7 @@ namespace WH.Tests
                     Menu(form, item);
                     int[] baseline = Grid(form).Splits[0].DisplayColumns.Select(c => c.Width).ToArray();
                     Button(form, "放大");
-                    float zoom = UI.Get<float>(form, "init_zoom");
+                    float zoom = UI.Get<float>(form, "current_zoom");
                     Assert.Equal(baseline.Select(w => (int)(w * zoom)), Grid(form).Splits[0].DisplayColumns.Select(c => c.Width));
                 }
             }
