@@ -185,6 +185,15 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // Refresh only repaints the grid. The tables are not reloaded from the server here.
             Grid.Refresh();
         }
+        /// <summary>
+        /// The number of a new yard or track key (see BTN_CML_Add_Click).
+        /// </summary>
+        private string NextId(DataTable table)
+        {
+            int n = table.Rows.Count + 1;
+            while (table.Select("PK = '" + Srv.OnlineUser.StationCode + "." + n + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted).Length > 0) n++;
+            return System.Convert.ToString(n);
+        }
         #region 调机场属性添加删除修改
         //添加
         private void BTN_CML_Add_Click(object sender, EventArgs e)
@@ -192,9 +201,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             // The new key is the station code, a dot and the row count plus one, or the next number
             // that no row holds. Rows.Count also includes rows marked deleted but not yet
             // submitted; keys deleted and submitted earlier leave gaps that the count can hit.
-            int n = Railfield.Rows.Count + 1;
-            while (Railfield.Select("PK = '" + Srv.OnlineUser.StationCode + "." + n + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted).Length > 0) n++;
-            string id = System.Convert.ToString(n);
+            string id = NextId(Railfield);
             DataRow newRow = Railfield.NewRow();
             newRow["PK"] = Srv.OnlineUser.StationCode + "." + id;
             newRow["ZMLM"] = Srv.OnlineUser.StationCode;
@@ -288,9 +295,7 @@ namespace Ixvonix.Client.AppPages.WH.Private
             }
             // The track key is built the same way as the yard key, from the track table's own row
             // count.
-            int n = Railway.Rows.Count + 1;
-            while (Railway.Select("PK = '" + Srv.OnlineUser.StationCode + "." + n + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted).Length > 0) n++;
-            string id = System.Convert.ToString(n);
+            string id = NextId(Railway);
             DataRow newRow = Railway.NewRow();
             newRow["PK"] = Srv.OnlineUser.StationCode + "." + id;
             newRow["ZMLM"] = Srv.OnlineUser.StationCode;
