@@ -287,6 +287,19 @@ namespace WH.Tests
                 Button(form, "删除", Yes);
                 Assert.Equal(new[] { "提示: 保存成功" }, Button(form, "保存"));
                 Assert.Equal(new[] { "01", "11" }, Rows("SELECT ljdm FROM pg_jm ORDER BY ljdm"));
+                // A station added, saved, then changed and deleted without reopening: stored once, then gone.
+                Menu(form, "站名字典");
+                Button(form, "添加");
+                Type(form, 3, "ZM", "XA");
+                Type(form, 3, "DBM", "XAA");
+                Button(form, "保存");
+                Type(form, 3, "XM", "LineZ");
+                Button(form, "保存");
+                Assert.Equal(new[] { "XAA|XA|XAA||LineZ|||||" }, Rows("SELECT * FROM pg_zm WHERE ZM = 'XA'"));
+                Go(form, 3);
+                Button(form, "删除", Yes);
+                Button(form, "保存");
+                Assert.Empty(Rows("SELECT * FROM pg_zm WHERE ZM = 'XA'"));
             }
         }
 

@@ -164,11 +164,16 @@ namespace WH.Tests
                     UI.Run(() => UI.Get<Button>(form, "btn_del").PerformClick(), f => { f.DialogResult = DialogResult.OK; return true; }));
                 Assert.Equal(new[] { "DF7C5010", "DF7C5003" }, Texts(lv));
                 Assert.Equal(new[] { "更新数据: 更新数据成功" }, UI.Run(() => UI.Get<Button>(form, "btn_save").PerformClick()));
+                Assert.Equal(new[] { "ZZS.DF7C5001|DF7C5010", "ZZS.DF7C5003|DF7C5003" },
+                    Column("SELECT PK || '|' || JCHM FROM pg_djml WHERE ZMLM = 'ZZS' ORDER BY PK"));
+                // An engine saved and then deleted in the same session is gone after the next save.
+                Select(lv, "DF7C5003");
+                UI.Run(() => UI.Get<Button>(form, "btn_del").PerformClick(), f => { f.DialogResult = DialogResult.OK; return true; });
+                UI.Run(() => UI.Get<Button>(form, "btn_save").PerformClick());
             }
-            Assert.Equal(new[] { "ZZS.DF7C5001|DF7C5010", "ZZS.DF7C5003|DF7C5003" },
-                Column("SELECT PK || '|' || JCHM FROM pg_djml WHERE ZMLM = 'ZZS' ORDER BY PK"));
+            Assert.Equal(new[] { "ZZS.DF7C5001|DF7C5010" }, Column("SELECT PK || '|' || JCHM FROM pg_djml WHERE ZMLM = 'ZZS' ORDER BY PK"));
             using (Form form = UI.Open("Private.AppPages_PriDJWH"))
-                Assert.Equal(new[] { "DF7C5010", "DF7C5003" }, Texts(UI.Get<ListView>(form, "Lv_DJ")));
+                Assert.Equal(new[] { "DF7C5010" }, Texts(UI.Get<ListView>(form, "Lv_DJ")));
         }
 
         private static Func<Form, bool> TypeName(string name)

@@ -251,8 +251,9 @@ namespace Ixvonix.Client.AppPages.WH.Private
         private void btn_save_Click(object sender, EventArgs e)
         {
             // The whole table is sent, and each row's state tells the service whether to insert,
-            // update or delete it.
+            // update or delete it. Saved changes are accepted, so a later save sends only newer ones.
             var result = Srv.bcf.Save("PriDJMgr", Srv.OnlineUser.StationCode, "", new DataTable[] { dtDJ });
+            if (result.Status) dtDJ.AcceptChanges();
             MessageBox.Show(result.Text, "更新数据", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }

@@ -8,10 +8,10 @@ namespace Ixvonix.Server
 {
     public class ZMzdwh : Manager
     {
-        /// <summary>The key of each dictionary table the page saves.</summary>
+        /// <summary>The column that finds a row of each dictionary table the page saves.</summary>
         private static readonly Dictionary<string, string> Keys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "pg_zm", "PK" }, { "pg_pm", "dm" }, { "pg_jm", "ljdm" }, { "dp_sfhrzd", "pk" }, { "dp_zmfx", "pk" },
+            { "pg_zm", "DBM" }, { "pg_pm", "dm" }, { "pg_jm", "ljdm" }, { "dp_sfhrzd", "pk" }, { "dp_zmfx", "pk" },
             { "not_tj_czzd", "id" }, { "pg_czzd", "dm" }, { "pg_jsl", "PK" }, { "pg_clfx", "ID" }, { "dp_qzxs", "pk" },
         };
 
@@ -24,10 +24,12 @@ namespace Ixvonix.Server
         /// <summary>Applies {modified, added, deleted} (each maybe null) to the table named by key, deletes first.</summary>
         public override object Find(string key, object[] args)
         {
-            // A new station comes without the hidden key: it gets its telegraph code.
-            if (string.Equals(key, "pg_zm", StringComparison.OrdinalIgnoreCase) && args[1] != null)
-                foreach (DataRow row in ((DataTable)args[1]).Rows)
-                    if (row["PK"] == DBNull.Value) row["PK"] = row["DBM"];
+            // A new station comes without the hidden key: it gets its telegraph code, which finds it.
+            // The page keeps no key it did not load, so a station added since is changed without one too.
+            foreach (int i in new[] { 0, 1 })
+                if (string.Equals(key, "pg_zm", StringComparison.OrdinalIgnoreCase) && args[i] != null)
+                    foreach (DataRow row in ((DataTable)args[i]).Rows)
+                        if (row["PK"] == DBNull.Value) row["PK"] = row["DBM"];
             Db.Apply(key, (DataTable)args[2], Keys[key]);
             Db.Apply(key, (DataTable)args[0], Keys[key]);
             Db.Apply(key, (DataTable)args[1], Keys[key]);
